@@ -16,8 +16,8 @@ internal partial class Module1
     [FixedAddressValueType] internal static b.Progress.State initState3;
     [FixedAddressValueType] internal static b.Progress.State initState4;
     [FixedAddressValueType] internal static uint __exit_list_size_app_domain;
-    [FixedAddressValueType] internal static unsafe delegate*<void>* __onexitbegin_app_domain;
-    [FixedAddressValueType] internal static unsafe delegate*<void>* __onexitend_app_domain;
+    [FixedAddressValueType] internal static unsafe void** __onexitbegin_app_domain;
+    [FixedAddressValueType] internal static unsafe void** __onexitend_app_domain;
     [FixedAddressValueType] internal static unsafe void* lockHandlePtr;
     [FixedAddressValueType] internal static int lockRefCount;
 
@@ -33,124 +33,127 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* EncodePointer(void* Ptr);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.locale.id* LocaleIdCtor(std.locale.id* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* @new(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern double _hypot(double p0, double p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void delete(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DeleteArray(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* NewArray(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void NativeCharFunc1(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void NativeCharFunc2(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe std.exception* ExceptionCopyCtor(std.exception* p0, std.exception* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void ExceptionDtor(std.exception* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void OnAllocationFailure();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* NativeIntText1(int p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* NativeIntText2(int p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe long _time64(long* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "Gauge32CopyCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Gauge32* Gauge32CopyCtor(Snmp_pp.Gauge32* p0, Snmp_pp.Gauge32* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "GenAddressCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.GenAddress* GenAddressCtor(Snmp_pp.GenAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "GenAddressCtorAddress")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.GenAddress* GenAddressCtor(Snmp_pp.GenAddress* p0, Snmp_pp.Address* p1);
@@ -159,6 +162,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.GenAddress* GenAddressCtor(Snmp_pp.GenAddress* p0, sbyte* p1, Snmp_pp.Address.addr_type p2);
 
+    [DllImport("snmp_pp", EntryPoint = "GenAddressCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.GenAddress* GenAddressCtor(Snmp_pp.GenAddress* p0);
@@ -167,14 +171,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int EventListHolderCall(Snmp_pp.EventListHolder* p0, int p1);
 
+    [DllImport("snmp_pp", EntryPoint = "Counter64Ctor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Counter64* Counter64Ctor(Snmp_pp.Counter64* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "TimeTicksCopyCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.TimeTicks* TimeTicksCopyCtor(Snmp_pp.TimeTicks* p0, Snmp_pp.TimeTicks* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "TimeTicksToText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* TimeTicksToText(Snmp_pp.TimeTicks* p0);
@@ -183,18 +190,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.AgentLogImpl* AgentLogImplCtor(Snmp_pp.AgentLogImpl* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxSockAddressCtorIpx")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxSockAddress* IpxSockAddressCtor(Snmp_pp.IpxSockAddress* p0, Snmp_pp.IpxAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxSockAddressCtorGen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxSockAddress* IpxSockAddressCtor(Snmp_pp.IpxSockAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxSockAddressCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxSockAddress* IpxSockAddressCtor(Snmp_pp.IpxSockAddress* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxSockAddressCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxSockAddress* IpxSockAddressCtor(Snmp_pp.IpxSockAddress* p0);
@@ -207,14 +218,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ushort IpxSockAddressGetSocket(Snmp_pp.IpxSockAddress* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "UTargetCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UTarget* UTargetCtor(Snmp_pp.UTarget* p0, Snmp_pp.UTarget* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "UTargetCtorName")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UTarget* UTargetCtor(Snmp_pp.UTarget* p0, Snmp_pp.Address* p1, sbyte* p2, int p3);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrCtor(Snmp_pp.OctetStr* p0, Snmp_pp.OctetStr* p1);
@@ -227,22 +241,27 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrCtor(Snmp_pp.OctetStr* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrCtor(Snmp_pp.OctetStr* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrDtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void OctetStrDtor(Snmp_pp.OctetStr* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrAssignSyntax")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpSyntax* OctetStrAssign(Snmp_pp.OctetStr* p0, Snmp_pp.SnmpSyntax* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrAssign")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrAssign(Snmp_pp.OctetStr* p0, Snmp_pp.OctetStr* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrAssignText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrAssign(Snmp_pp.OctetStr* p0, sbyte* p1);
@@ -251,6 +270,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrAppend(Snmp_pp.OctetStr* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OctetStrToText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* OctetStrToText(Snmp_pp.OctetStr* p0);
@@ -267,30 +287,37 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.OctetStr* OctetStrConcat(Snmp_pp.OctetStr* p0, Snmp_pp.OctetStr* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpInt32CtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpInt32* SnmpInt32Ctor(Snmp_pp.SnmpInt32* p0, Snmp_pp.SnmpInt32* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpInt32CtorInt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpInt32* SnmpInt32Ctor(Snmp_pp.SnmpInt32* p0, int p1);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpInt32Ctor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpInt32* SnmpInt32Ctor(Snmp_pp.SnmpInt32* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "PduCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Pdu* PduCtor(Snmp_pp.Pdu* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "PduDtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void PduDtor(Snmp_pp.Pdu* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "PduAssign")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Pdu* PduAssign(Snmp_pp.Pdu* p0, Snmp_pp.Pdu* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "PduAppend")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Pdu* PduAppend(Snmp_pp.Pdu* p0, Snmp_pp.Vb* p1);
@@ -311,22 +338,27 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int PduSetAddress(Snmp_pp.Pdu* p0, Snmp_pp.Address* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "V3MPCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.v3MP* V3MPCtor(Snmp_pp.v3MP* p0, Snmp_pp.OctetStr* p1, uint p2, int* p3);
 
+    [DllImport("snmp_pp", EntryPoint = "V3MPDtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void V3MPDtor(Snmp_pp.v3MP* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "EngineIdTableAdd")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int EngineIdTableAdd(Snmp_pp.v3MP.EngineIdTable* p0, Snmp_pp.OctetStr* p1, Snmp_pp.OctetStr* p2);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpUInt32CtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpUInt32* SnmpUInt32Ctor(Snmp_pp.SnmpUInt32* p0, Snmp_pp.SnmpUInt32* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpUInt32CtorUInt")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.SnmpUInt32* SnmpUInt32Ctor(Snmp_pp.SnmpUInt32* p0, uint p1);
@@ -339,26 +371,32 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void NativeIntCall(int p0);
 
+    [DllImport("snmp_pp", EntryPoint = "Counter32CopyCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Counter32* Counter32CopyCtor(Snmp_pp.Counter32* p0, Snmp_pp.Counter32* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "UdpAddressCtorIp")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UdpAddress* UdpAddressCtor(Snmp_pp.UdpAddress* p0, Snmp_pp.IpAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "UdpAddressCtorGen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UdpAddress* UdpAddressCtor(Snmp_pp.UdpAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "UdpAddressCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UdpAddress* UdpAddressCtor(Snmp_pp.UdpAddress* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "UdpAddressCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UdpAddress* UdpAddressCtor(Snmp_pp.UdpAddress* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "UdpAddressAssign")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.UdpAddress* UdpAddressAssign(Snmp_pp.UdpAddress* p0, Snmp_pp.UdpAddress* p1);
@@ -371,14 +409,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe ushort UdpAddressGetPort(Snmp_pp.UdpAddress* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "MacAddressCtorGen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.MacAddress* MacAddressCtor(Snmp_pp.MacAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "MacAddressCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.MacAddress* MacAddressCtor(Snmp_pp.MacAddress* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "MacAddressCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.MacAddress* MacAddressCtor(Snmp_pp.MacAddress* p0);
@@ -387,18 +428,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Oid* OidCtor(Snmp_pp.Oid* p0, uint* p1, int p2);
 
+    [DllImport("snmp_pp", EntryPoint = "OidCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Oid* OidCtor(Snmp_pp.Oid* p0, Snmp_pp.Oid* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OidCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Oid* OidCtor(Snmp_pp.Oid* p0, sbyte* p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
+    [DllImport("snmp_pp", EntryPoint = "OidCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Oid* OidCtor(Snmp_pp.Oid* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "OidDtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void OidDtor(Snmp_pp.Oid* p0);
@@ -415,10 +460,12 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void OidModify(Snmp_pp.Oid* p0, uint p1);
 
+    [DllImport("snmp_pp", EntryPoint = "OidGetPrintable")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe sbyte* OidGetPrintable(Snmp_pp.Oid* p0, uint p1, uint p2, sbyte** p3);
 
+    [DllImport("snmp_pp", EntryPoint = "VbCopyCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Vb* VbCopyCtor(Snmp_pp.Vb* p0, Snmp_pp.Vb* p1);
@@ -436,6 +483,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static extern unsafe bool VbValid(Snmp_pp.Vb* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "VbDtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void VbDtor(Snmp_pp.Vb* p0);
@@ -448,6 +496,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Snmp* SnmpCtor(Snmp_pp.Snmp* p0, int* p1, Snmp_pp.UdpAddress* p2);
 
+    [DllImport("snmp_pp", EntryPoint = "SnmpCtorPort")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.Snmp* SnmpCtor(Snmp_pp.Snmp* p0, int* p1, ushort p2, [MarshalAs(UnmanagedType.U1)] bool p3);
@@ -476,26 +525,32 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int SnmpTargetCompare(Snmp_pp.SnmpTarget* p0, Snmp_pp.SnmpTarget* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpAddressCtorGen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpAddress* IpAddressCtor(Snmp_pp.IpAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpAddressCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpAddress* IpAddressCtor(Snmp_pp.IpAddress* p0, Snmp_pp.IpAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpAddressCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpAddress* IpAddressCtor(Snmp_pp.IpAddress* p0, sbyte* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpAddressCtor")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpAddress* IpAddressCtor(Snmp_pp.IpAddress* p0);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxAddressCtorGen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxAddress* IpxAddressCtor(Snmp_pp.IpxAddress* p0, Snmp_pp.GenAddress* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "IpxAddressCtorText")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.IpxAddress* IpxAddressCtor(Snmp_pp.IpxAddress* p0, sbyte* p1);
@@ -521,6 +576,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int AreEqual(Snmp_pp.Oid* p0, Snmp_pp.Oid* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "CTargetCtorCopy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.CTarget* CTargetCtor(Snmp_pp.CTarget* p0, Snmp_pp.CTarget* p1);
@@ -529,6 +585,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.CTarget* CTargetCtor(Snmp_pp.CTarget* p0, Snmp_pp.Address* p1);
 
+    [DllImport("snmp_pp", EntryPoint = "CTargetCtorCommunity")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe Snmp_pp.CTarget* CTargetCtor(Snmp_pp.CTarget* p0, Snmp_pp.Address* p1, sbyte* p2, sbyte* p3);
@@ -537,57 +594,57 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int CTargetCompare(Snmp_pp.CTarget* p0, Snmp_pp.CTarget* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int HeapWalk(void* p0, _PROCESS_HEAP_ENTRY* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int HeapLock(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int HeapUnlock(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe uint GetProcessHeaps(uint p0, void** p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint GetLastError();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void srand(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* __RTDynamicCast(void* p0, int p1, void* p2, void* p3, int p4);
@@ -596,7 +653,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _amsg_exit(int p0);
@@ -605,22 +662,22 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("snmp_pp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void terminate();
@@ -841,7 +898,7 @@ internal partial class Module1
         sbyte* numPtr1 = ptr;
         // num is the distance from the temporary copy to buf, so writing at numPtr1 + num stores
         // each byte at the matching position in buf.
-        int num = (int)((nint)buf - (nint)numPtr1);
+        nint num = (nint)buf - (nint)numPtr1;
         sbyte ch;
         do
         {
@@ -1704,7 +1761,7 @@ internal partial class Module1
 
     internal static unsafe Snmp_pp.SnmpTarget.target_type SnmpTargetType(Snmp_pp.SnmpTarget* c)
     {
-        return (Snmp_pp.SnmpTarget.target_type)*(int*)((nint)c + 20);
+        return (Snmp_pp.SnmpTarget.target_type)(*(int*)((nint)c + 20));
     }
 
     /// <summary>
@@ -1757,7 +1814,7 @@ internal partial class Module1
 
     internal static unsafe Snmp_pp.snmp_version SnmpTargetVersion(Snmp_pp.SnmpTarget* c)
     {
-        return (Snmp_pp.snmp_version)*(int*)((nint)c + 16);
+        return (Snmp_pp.snmp_version)(*(int*)((nint)c + 16));
     }
 
     internal static unsafe void SnmpTargetSetVersion(Snmp_pp.SnmpTarget* c, Snmp_pp.snmp_version v)
@@ -2720,13 +2777,13 @@ internal partial class Module1
     {
         GC.KeepAlive(_this);
         GC.KeepAlive(_that);
-        return (Org.Snmp.Snmp_pp.Oid)*ret;
+        return (Org.Snmp.Snmp_pp.Oid)(*ret);
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.Oid ReturnOidKeepAlive(object _this, Org.Snmp.Snmp_pp.Oid* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Oid)*ret;
+        return (Org.Snmp.Snmp_pp.Oid)(*ret);
     }
 
     internal static unsafe uint ReturnUIntKeepAliveAlt(object _this, uint* ret)
@@ -2845,7 +2902,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.OctetStr ReturnOctetStrKeepAlive(object _this, Org.Snmp.Snmp_pp.OctetStr* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.OctetStr)*ret;
+        return (Org.Snmp.Snmp_pp.OctetStr)(*ret);
     }
 
     internal static unsafe byte[] ReturnByteArrayKeepAlive(object _this, byte[]* ret)
@@ -2895,7 +2952,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.ExceptionStatus ReturnExceptionStatusKeepAlive(object _this, Org.Snmp.Snmp_pp.ExceptionStatus* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.ExceptionStatus)*ret;
+        return (Org.Snmp.Snmp_pp.ExceptionStatus)(*ret);
     }
 
     internal static unsafe std.gf* SyntaxHolderFromAddressHolder(std.gf* c, std.gl* _Right)
@@ -2914,7 +2971,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.IpAddress ReturnIpAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.IpAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.IpAddress)*ret;
+        return (Org.Snmp.Snmp_pp.IpAddress)(*ret);
     }
 
     internal static unsafe std.gl* AddressHolderFromIpAddressHolder(std.gl* c, std.gm* _Right)
@@ -2984,7 +3041,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.UdpAddress ReturnUdpAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.UdpAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.UdpAddress)*ret;
+        return (Org.Snmp.Snmp_pp.UdpAddress)(*ret);
     }
 
     internal static unsafe std.gm* IpAddressHolderFromUdpAddressHolder(std.gm* c, std.gn* _Right)
@@ -3115,7 +3172,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.MacAddress ReturnMacAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.MacAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.MacAddress)*ret;
+        return (Org.Snmp.Snmp_pp.MacAddress)(*ret);
     }
 
     internal static unsafe std.gl* AddressHolderFromIpxAddressHolder(std.gl* c, std.gq* _Right)
@@ -3238,7 +3295,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.GenAddress ReturnGenAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.GenAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.GenAddress)*ret;
+        return (Org.Snmp.Snmp_pp.GenAddress)(*ret);
     }
 
     /// <summary>
@@ -3305,7 +3362,7 @@ internal partial class Module1
     {
         GC.KeepAlive(_this);
         GC.KeepAlive(_that);
-        return (Org.Snmp.Snmp_pp.SnmpTarget)*ret;
+        return (Org.Snmp.Snmp_pp.SnmpTarget)(*ret);
     }
 
     internal static unsafe Snmp_pp.UTarget* NewUTarget(Snmp_pp.UTarget* t)
@@ -3345,7 +3402,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.SnmpSyntax ReturnSyntaxKeepAlive(object _this, Org.Snmp.Snmp_pp.SnmpSyntax* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.SnmpSyntax)*ret;
+        return (Org.Snmp.Snmp_pp.SnmpSyntax)(*ret);
     }
 
     internal static unsafe string OidToManagedString(Snmp_pp.Oid* ut)
@@ -3385,7 +3442,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.Pdu ReturnPduKeepAlive(object _this, Org.Snmp.Snmp_pp.Pdu* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Pdu)*ret;
+        return (Org.Snmp.Snmp_pp.Pdu)(*ret);
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.Vb WrapVb(std.gv* aptr)
@@ -3396,7 +3453,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.Vb ReturnVbKeepAlive(object _this, Org.Snmp.Snmp_pp.Vb* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Vb)*ret;
+        return (Org.Snmp.Snmp_pp.Vb)(*ret);
     }
 
     internal static unsafe long ReturnLongKeepAlive(object _this, long* ret)
@@ -3413,7 +3470,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.TimeTicks ReturnTimeTicksKeepAlive(object _this, Org.Snmp.Snmp_pp.TimeTicks* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.TimeTicks)*ret;
+        return (Org.Snmp.Snmp_pp.TimeTicks)(*ret);
     }
 
     internal static unsafe Snmp_pp.Pdu* NewPdu()
@@ -4377,12 +4434,12 @@ internal partial class Module1
     internal static unsafe int _atexit_helper(
       delegate*<void> func,
       uint* __pexit_list_size,
-      delegate*<void>** __ponexitend_e,
-      delegate*<void>** __ponexitbegin_e)
+      void*** __ponexitend_e,
+      void*** __ponexitbegin_e)
     {
         bool flag1 = true;
-        delegate*<void>* numPtr1;
-        delegate*<void>* numPtr2;
+        void** numPtr1;
+        void** numPtr2;
         delegate*<void> numPtr3 = null;
         if (func == null)
             return -1;
@@ -4394,8 +4451,8 @@ internal partial class Module1
             {
                 // Both pointers are kept in encoded form, so they must be decoded before any
                 // arithmetic and encoded again before they are stored back.
-                numPtr1 = (delegate*<void>*)Module1.DecodePointer((void*)*__ponexitbegin_e);
-                numPtr2 = (delegate*<void>*)Module1.DecodePointer((void*)*__ponexitend_e);
+                numPtr1 = (void**)Module1.DecodePointer((void*)*__ponexitbegin_e);
+                numPtr2 = (void**)Module1.DecodePointer((void*)*__ponexitend_e);
                 // This is the used length in bytes. Each slot is 4 bytes wide, so 8 registered
                 // callbacks give 32.
                 int num8 = (int)((nint)numPtr2 - (nint)numPtr1);
@@ -4414,8 +4471,8 @@ internal partial class Module1
                         IntPtr intPtr = Marshal.ReAllocHGlobal(new IntPtr((void*)numPtr1), new IntPtr((int)(num1 + num2)));
                         // ReAllocHGlobal may move the block, so the end pointer is rebuilt from
                         // the new base plus the saved byte offset rather than reused.
-                        numPtr2 = (delegate*<void>*)((nint)intPtr.ToPointer() + num8);
-                        numPtr1 = (delegate*<void>*)intPtr.ToPointer();
+                        numPtr2 = (void**)((nint)intPtr.ToPointer() + num8);
+                        numPtr1 = (void**)intPtr.ToPointer();
                         uint num3 = (uint)*(int*)__pexit_list_size;
                         // The capacity in entries grows by the same step: doubled up to 512 extra
                         // entries. For example, 32 becomes 64 and 1024 becomes 1536.
@@ -4428,18 +4485,18 @@ internal partial class Module1
                         // OutOfMemoryException is caught by the outer handler and leaves the list
                         // as it was.
                         IntPtr intPtr = Marshal.ReAllocHGlobal(new IntPtr((void*)numPtr1), new IntPtr(*(int*)__pexit_list_size * 4 + 8));
-                        numPtr2 = (delegate*<void>*)((nint)intPtr.ToPointer() - (nint)numPtr1 + (nint)numPtr2);
-                        numPtr1 = (delegate*<void>*)intPtr.ToPointer();
+                        numPtr2 = (void**)((nint)intPtr.ToPointer() - (nint)numPtr1 + (nint)numPtr2);
+                        numPtr1 = (void**)intPtr.ToPointer();
                         *(int*)__pexit_list_size = *(int*)__pexit_list_size + 4;
                     }
                 }
-                *numPtr2 = func;
+                *numPtr2 = (void*)func;
                 numPtr2 = numPtr2 + 1;
                 // A non-null numPtr3 is the only signal of success that the return statement
                 // reads.
                 numPtr3 = func;
-                *__ponexitbegin_e = (delegate*<void>*)Module1.EncodePointer((void*)numPtr1);
-                *__ponexitend_e = (delegate*<void>*)Module1.EncodePointer((void*)numPtr2);
+                *__ponexitbegin_e = (void**)Module1.EncodePointer((void*)numPtr1);
+                *__ponexitend_e = (void**)Module1.EncodePointer((void*)numPtr2);
             }
             catch (OutOfMemoryException)
             {
@@ -4469,7 +4526,7 @@ internal partial class Module1
             IntPtr hglobal = Marshal.AllocHGlobal(128);
             // The stored pointer is encoded, which matches the decode that _atexit_helper performs
             // before using it.
-            Module1.rn = (delegate*<void>*)Module1.EncodePointer(hglobal.ToPointer());
+            Module1.rn = (void**)Module1.EncodePointer(hglobal.ToPointer());
             Module1.ro = Module1.rn;
             Module1.rm = 32U;
             num = 1;
@@ -4488,7 +4545,7 @@ internal partial class Module1
         if (Module1.AcquireLock() == true)
         {
             IntPtr hglobal = Marshal.AllocHGlobal(128);
-            Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(hglobal.ToPointer());
+            Module1.__onexitbegin_app_domain = (void**)Module1.EncodePointer(hglobal.ToPointer());
             Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
             Module1.__exit_list_size_app_domain = 32U;
         }

@@ -16,7 +16,7 @@ namespace Org.Snmp.Snmp_pp.CRT
 		{
 			public Initializer()
 			{
-				Module.__crt_dll_initialize();
+				Module1.__crt_dll_initialize();
 			}
 
 			public void __dtor()
