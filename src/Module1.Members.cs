@@ -1,0 +1,353 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+// The members of Module1 that the first part calls: the std::string core, the shared defaults,
+// the native object helpers and the module start-up and exit lists.
+internal partial class Module1
+{
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+    internal static bool qx;
+    internal static bool qz;
+    internal static bool ri;
+    internal static bool qy;
+    internal static int ra;
+    internal static unsafe void** rn;
+    internal static unsafe void** ro;
+    internal static uint rm;
+
+    // The storage of the three shared defaults lives in the native library.
+    [DllImport("snmp_pp")]
+    private static extern unsafe int* DefaultSlot(int which);
+
+    internal static unsafe Snmp_pp.OctetStr.OutputType ru
+    {
+        get { return (Snmp_pp.OctetStr.OutputType)(*DefaultSlot(0)); }
+        set { *DefaultSlot(0) = (int)value; }
+    }
+
+    internal static unsafe uint rw
+    {
+        get { return *(uint*)DefaultSlot(1); }
+        set { *(uint*)DefaultSlot(1) = value; }
+    }
+
+    internal static unsafe int rt
+    {
+        get { return *DefaultSlot(2); }
+        set { *DefaultSlot(2) = value; }
+    }
+
+    private static unsafe sbyte* StringChars(std.br* c)
+    {
+        return 16U <= *(uint*)((nint)c + 20) ? (sbyte*)*(int*)c : (sbyte*)c;
+    }
+
+    /// <summary>
+    /// Resets the string to the inline form holding newSize characters. When built and the
+    /// characters are on the heap, the first newSize of them move inline and the buffer is freed.
+    /// </summary>
+    internal static unsafe void us(std.br* c, bool built, uint newSize)
+    {
+        if (built && 16U <= *(uint*)((nint)c + 20))
+        {
+            sbyte* ptr = (sbyte*)*(int*)c;
+            Module1.CharMove((sbyte*)c, ptr, newSize);
+            Module1.delete((void*)ptr);
+        }
+        *(int*)((nint)c + 20) = 15;
+        *(int*)((nint)c + 16) = (int)newSize;
+        *(sbyte*)((nint)c + newSize) = 0;
+    }
+
+    /// <summary>
+    /// Assigns count characters of right from pos; uint.MaxValue as count means to the end.
+    /// </summary>
+    internal static unsafe std.br* uq(std.br* c, std.br* right, uint pos, uint count)
+    {
+        uint size = Module1.StringSize(right);
+        if (pos > size)
+            throw new ArgumentOutOfRangeException(nameof(pos));
+        if (count > size - pos)
+            count = size - pos;
+        sbyte* src = Module1.StringChars(right) + pos;
+        if (c != right)
+            return Module1.uq(c, src, count);
+        sbyte* chars = Module1.StringChars(c);
+        Module1.CharMove(chars, src, count);
+        *(int*)((nint)c + 16) = (int)count;
+        chars[count] = 0;
+        return c;
+    }
+
+    internal static unsafe std.br* uq(std.br* c, sbyte* ptr, uint count)
+    {
+        if (Module1.StringInside(c, ptr))
+            return Module1.uq(c, c, (uint)(ptr - Module1.StringChars(c)), count);
+        if (count > *(uint*)((nint)c + 20))
+        {
+            sbyte* buffer = Module1.AllocateChars(count + 1U, null);
+            if (buffer == null)
+                throw new Org.Snmp.Snmp_pp.UnmanagedOutOfMemoryException();
+            Module1.us(c, true, 0U);
+            *(int*)c = (int)buffer;
+            *(int*)((nint)c + 20) = (int)count;
+        }
+        sbyte* chars = Module1.StringChars(c);
+        Module1.CharMove(chars, ptr, count);
+        *(int*)((nint)c + 16) = (int)count;
+        chars[count] = 0;
+        return c;
+    }
+
+    /// <summary>
+    /// Base target: the address at +24, valid as that address, the shared timeout and retries,
+    /// SNMPv1 (0) and the base type.
+    /// </summary>
+    internal static unsafe Snmp_pp.SnmpTarget* zl(Snmp_pp.SnmpTarget* c, Snmp_pp.Address* a)
+    {
+        Snmp_pp.GenAddress* address = Module1.GenAddressCtor((Snmp_pp.GenAddress*)((nint)c + 24), a);
+        *(int*)c = 0;
+        *(sbyte*)((nint)c + 4) = Module1.AddressValid((Snmp_pp.Address*)address) ? (sbyte)1 : (sbyte)0;
+        *(int*)((nint)c + 8) = (int)Module1.rw;
+        *(int*)((nint)c + 12) = Module1.rt;
+        *(int*)((nint)c + 16) = (int)Snmp_pp.snmp_version.version1;
+        *(int*)((nint)c + 20) = (int)Snmp_pp.SnmpTarget.target_type.type_base;
+        return c;
+    }
+
+    internal static unsafe Snmp_pp.Pdu* aaf(Snmp_pp.Pdu* c, Snmp_pp.Pdu* t)
+    {
+        Module1.PduCtor(c);
+        return Module1.PduAssign(c, t);
+    }
+
+    internal static unsafe Org.Snmp.Snmp_pp.CTarget ajk(Snmp_pp.SnmpTarget* target)
+    {
+        std.gt holder;
+        Module1.CTargetHolderCtor(&holder, Module1.NewCTarget((Snmp_pp.CTarget*)target));
+        return Module1.WrapCTarget(&holder);
+    }
+
+    internal static unsafe Org.Snmp.Snmp_pp.UTarget ajl(Snmp_pp.SnmpTarget* target)
+    {
+        std.gu holder;
+        Module1.UTargetHolderCtor(&holder, Module1.NewUTarget((Snmp_pp.UTarget*)target));
+        return Module1.WrapUTarget(&holder);
+    }
+
+    /// <summary>
+    /// Clears a block list: deletes every entry and every chained block after the first.
+    /// </summary>
+    private static unsafe void ClearBlockList(int* c)
+    {
+        int* block = c + 1;
+        for (int i = 0; i < *c; ++i)
+        {
+            if (i > 0 && i % 25 == 0)
+                block = (int*)block[26];
+            Module1.delete((void*)block[i % 25]);
+        }
+        for (int* next = (int*)c[1 + 26]; next != null; )
+        {
+            int* chained = next;
+            next = (int*)chained[26];
+            Module1.delete((void*)chained);
+        }
+        *c = 0;
+        c[1 + 25] = 0;
+        c[1 + 26] = 0;
+    }
+
+    internal static unsafe void afg(Snmp_pp.hc* c) => Module1.ClearBlockList((int*)c);
+
+    internal static unsafe void afi(Snmp_pp.hd* c) => Module1.ClearBlockList((int*)c);
+
+    internal static unsafe void afl(Snmp_pp.he* c) => Module1.ClearBlockList((int*)c);
+
+    internal static unsafe void afx(Snmp_pp.hi* c) => Module1.ClearBlockList((int*)c);
+
+    /// <summary>
+    /// Appends a copy of t, adding a block when the last one is full. When the copy cannot be
+    /// made the count stays as it was.
+    /// </summary>
+    internal static unsafe void akn(Snmp_pp.he* c, Snmp_pp.SnmpTarget* t)
+    {
+        Snmp_pp.SnmpTarget* copy;
+        try
+        {
+            switch (Module1.SnmpTargetType(t))
+            {
+                case Snmp_pp.SnmpTarget.target_type.type_ctarget:
+                    copy = (Snmp_pp.SnmpTarget*)Module1.NewCTarget((Snmp_pp.CTarget*)t);
+                    break;
+                case Snmp_pp.SnmpTarget.target_type.type_utarget:
+                    copy = (Snmp_pp.SnmpTarget*)Module1.NewUTarget((Snmp_pp.UTarget*)t);
+                    break;
+                default:
+                    copy = Module1.NewSnmpTarget((Snmp_pp.Address*)Module1.SnmpTargetAddress(t));
+                    Module1.SnmpTargetSetTimeout(copy, Module1.SnmpTargetTimeout(t));
+                    Module1.SnmpTargetSetRetry(copy, Module1.SnmpTargetRetry(t));
+                    Module1.SnmpTargetSetVersion(copy, Module1.SnmpTargetVersion(t));
+                    break;
+            }
+        }
+        catch (Org.Snmp.Snmp_pp.UnmanagedOutOfMemoryException)
+        {
+            return;
+        }
+        int count = *(int*)c;
+        Snmp_pp.he.cBlock* block = (Snmp_pp.he.cBlock*)((nint)c + 4);
+        for (int i = count / 25; i > 0; --i)
+        {
+            Snmp_pp.he.cBlock* next = (Snmp_pp.he.cBlock*)*(int*)((nint)block + 104);
+            if (next == null)
+            {
+                next = (Snmp_pp.he.cBlock*)Module1.@new(108U);
+                if (next == null)
+                {
+                    Module1.delete((void*)copy);
+                    return;
+                }
+                Module1.TargetListBlockCtor(next, block, null);
+                *(int*)((nint)block + 104) = (int)next;
+            }
+            block = next;
+        }
+        *(int*)((nint)block + count % 25 * 4) = (int)copy;
+        *(int*)c = count + 1;
+    }
+
+    internal static unsafe string alh(Snmp_pp.TimeTicks* c)
+    {
+        return new string(Module1.TimeTicksToText(c));
+    }
+
+    internal static unsafe string aly(Snmp_pp.OctetStr* c)
+    {
+        return new string(Module1.OctetStrToText(c));
+    }
+
+    internal static unsafe string ama(Snmp_pp.Oid* c)
+    {
+        return new string(Module1.OidGetPrintable(c));
+    }
+
+    // This module has both process-wide and native start-up work.
+    internal static bool amm() => true;
+
+    internal static bool amn() => true;
+
+    /// <summary>
+    /// Default-domain start-up: the native part, then the process-wide exit list.
+    /// </summary>
+    internal static void amq()
+    {
+        Module1.__native_startup_state = __enative_startup_state.__initializing;
+        Module1.ri = true;
+        Module1.__native_startup_state = __enative_startup_state.__initialized;
+        Module1.qz = true;
+        Module1._initatexit_m();
+        Module1.qx = true;
+        Module1.qy = true;
+    }
+
+    /// <summary>
+    /// The start-up stages. Each sets its stage message first, so that a failure reports it.
+    /// </summary>
+    internal static unsafe void anf(b.LanguageSupport* c)
+    {
+        Module1.initState1 = b.Progress.State.Started;
+        if (Module1.NeedsInitialization())
+            Module1.InitializeDefaultDomain(c);
+        Module1.initState1 = b.Progress.State.Completed;
+        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load during appdomain initialization.\n");
+        Module1.initState2 = b.Progress.State.Started;
+        Module1._initatexit_app_domain();
+        Module1.initState2 = b.Progress.State.Completed;
+        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load while setting its initialization flags.\n");
+        Module1.initState3 = b.Progress.State.Started;
+        Module1.initializedFlag = 1;
+        Module1.defaultDomainFlag = true;
+        Module1.initState3 = b.Progress.State.Completed;
+        Module1.initState4 = b.Progress.State.Started;
+        Module1.RegisterUnloadEvents(c);
+        Module1.initState4 = b.Progress.State.Completed;
+    }
+
+    internal static unsafe void ani()
+    {
+        if (Module1.qy)
+            Module1.DefaultDomainExit(null);
+    }
+
+    /// <summary>
+    /// Runs an exit list newest first, frees it and drops the lock reference that its set-up took.
+    /// </summary>
+    private static unsafe void RunExitList(void*** begin_e, void*** end_e)
+    {
+        if (*begin_e == null)
+            return;
+        void** begin = (void**)Module1.DecodePointer((void*)*begin_e);
+        void** end = (void**)Module1.DecodePointer((void*)*end_e);
+        *begin_e = null;
+        *end_e = null;
+        while (--end >= begin)
+            ((delegate*<void>)*end)();
+        Marshal.FreeHGlobal(new IntPtr((void*)begin));
+        Module1.ReleaseLock();
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        fixed (void*** begin = &Module1.__onexitbegin_app_domain, end = &Module1.__onexitend_app_domain)
+            Module1.RunExitList(begin, end);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        fixed (void*** begin = &Module1.rn, end = &Module1.ro)
+            Module1.RunExitList(begin, end);
+    }
+
+    internal static unsafe void anv(object value)
+    {
+        if (Module1.lockHandlePtr == null)
+        {
+            Module1.lockHandlePtr = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+            return;
+        }
+        GCHandle handle = (GCHandle)Module1.GetLockHandle();
+        handle.Target = value;
+    }
+
+    internal static object anw()
+    {
+        ValueType handle = Module1.GetLockHandle();
+        return handle == null ? null : ((GCHandle)handle).Target;
+    }
+
+    internal static unsafe void anx()
+    {
+        ValueType handle = Module1.GetLockHandle();
+        if (handle == null)
+            return;
+        ((GCHandle)handle).Free();
+        Module1.lockHandlePtr = null;
+    }
+
+    internal static unsafe void __crt_dll_initialize()
+    {
+        b.LanguageSupport languageSupport;
+        Module1.LanguageSupportCtor(&languageSupport);
+        try
+        {
+            Module1.LanguageSupportInitialize(&languageSupport);
+        }
+        finally
+        {
+            Module1.LanguageSupportDtor(&languageSupport);
+        }
+    }
+}
