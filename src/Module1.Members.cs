@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Threading;
 
 // The members of Module1 that the first part calls: the std::string core, the shared defaults,
 // the native object helpers and the module start-up and exit lists.
