@@ -4484,7 +4484,7 @@ internal partial class Module1
                         // If the larger request fails, one smaller regrowth is tried. A second
                         // OutOfMemoryException is caught by the outer handler and leaves the list
                         // as it was.
-                        IntPtr intPtr = Marshal.ReAllocHGlobal(new IntPtr((void*)numPtr1), new IntPtr(*(int*)__pexit_list_size * 4 + 8));
+                        IntPtr intPtr = Marshal.ReAllocHGlobal(new IntPtr((void*)numPtr1), new IntPtr(*(int*)__pexit_list_size * 4 + 16));
                         numPtr2 = (void**)((nint)intPtr.ToPointer() - (nint)numPtr1 + (nint)numPtr2);
                         numPtr1 = (void**)intPtr.ToPointer();
                         *(int*)__pexit_list_size = *(int*)__pexit_list_size + 4;
