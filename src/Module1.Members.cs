@@ -1,38 +1,38 @@
 using System;
 using System.Runtime.InteropServices;
 
-// The members of Module1 that the first part calls: the std::string core, the shared defaults,
+// The members of Module1 that Module1.cs calls: the std::string core, the shared defaults,
 // the native object helpers and the module start-up and exit lists.
 internal partial class Module1
 {
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
-    internal static bool qx;
-    internal static bool qz;
-    internal static bool ri;
-    internal static bool qy;
-    internal static int ra;
-    internal static unsafe void** rn;
-    internal static unsafe void** ro;
-    internal static uint rm;
+    internal static bool processInitialized;
+    internal static bool nativeInitialized;
+    internal static bool nativeStartedHere;
+    internal static bool startupEntered;
+    internal static int appDomainCount;
+    internal static unsafe void** __onexitbegin_m;
+    internal static unsafe void** __onexitend_m;
+    internal static uint __exit_list_size_m;
 
     // The storage of the three shared defaults lives in the native library.
     [DllImport("snmp_pp")]
     private static extern unsafe int* DefaultSlot(int which);
 
-    internal static unsafe Snmp_pp.OctetStr.OutputType ru
+    internal static unsafe Snmp_pp.OctetStr.OutputType DefaultOutputType
     {
         get { return (Snmp_pp.OctetStr.OutputType)(*DefaultSlot(0)); }
         set { *DefaultSlot(0) = (int)value; }
     }
 
-    internal static unsafe uint rw
+    internal static unsafe uint DefaultTimeout
     {
         get { return *(uint*)DefaultSlot(1); }
         set { *(uint*)DefaultSlot(1) = value; }
     }
 
-    internal static unsafe int rt
+    internal static unsafe int DefaultRetries
     {
         get { return *DefaultSlot(2); }
         set { *DefaultSlot(2) = value; }
@@ -47,7 +47,7 @@ internal partial class Module1
     /// Resets the string to the inline form holding newSize characters. When built and the
     /// characters are on the heap, the first newSize of them move inline and the buffer is freed.
     /// </summary>
-    internal static unsafe void us(std.br* c, bool built, uint newSize)
+    internal static unsafe void StringTidy(std.br* c, bool built, uint newSize)
     {
         if (built && 16U <= *(uint*)((nint)c + 20))
         {
@@ -63,7 +63,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns count characters of right from pos; uint.MaxValue as count means to the end.
     /// </summary>
-    internal static unsafe std.br* uq(std.br* c, std.br* right, uint pos, uint count)
+    internal static unsafe std.br* StringAssign(std.br* c, std.br* right, uint pos, uint count)
     {
         uint size = Module1.StringSize(right);
         if (pos > size)
@@ -72,7 +72,7 @@ internal partial class Module1
             count = size - pos;
         sbyte* src = Module1.StringChars(right) + pos;
         if (c != right)
-            return Module1.uq(c, src, count);
+            return Module1.StringAssign(c, src, count);
         sbyte* chars = Module1.StringChars(c);
         Module1.CharMove(chars, src, count);
         *(int*)((nint)c + 16) = (int)count;
@@ -80,16 +80,16 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe std.br* uq(std.br* c, sbyte* ptr, uint count)
+    internal static unsafe std.br* StringAssign(std.br* c, sbyte* ptr, uint count)
     {
         if (Module1.StringInside(c, ptr))
-            return Module1.uq(c, c, (uint)(ptr - Module1.StringChars(c)), count);
+            return Module1.StringAssign(c, c, (uint)(ptr - Module1.StringChars(c)), count);
         if (count > *(uint*)((nint)c + 20))
         {
             sbyte* buffer = Module1.AllocateChars(count + 1U, null);
             if (buffer == null)
                 throw new Org.Snmp.Snmp_pp.UnmanagedOutOfMemoryException();
-            Module1.us(c, true, 0U);
+            Module1.StringTidy(c, true, 0U);
             *(int*)c = (int)buffer;
             *(int*)((nint)c + 20) = (int)count;
         }
@@ -104,32 +104,32 @@ internal partial class Module1
     /// Base target: the address at +24, valid as that address, the shared timeout and retries,
     /// SNMPv1 (0) and the base type.
     /// </summary>
-    internal static unsafe Snmp_pp.SnmpTarget* zl(Snmp_pp.SnmpTarget* c, Snmp_pp.Address* a)
+    internal static unsafe Snmp_pp.SnmpTarget* SnmpTargetCtor(Snmp_pp.SnmpTarget* c, Snmp_pp.Address* a)
     {
         Snmp_pp.GenAddress* address = Module1.GenAddressCtor((Snmp_pp.GenAddress*)((nint)c + 24), a);
         *(int*)c = 0;
         *(sbyte*)((nint)c + 4) = Module1.AddressValid((Snmp_pp.Address*)address) ? (sbyte)1 : (sbyte)0;
-        *(int*)((nint)c + 8) = (int)Module1.rw;
-        *(int*)((nint)c + 12) = Module1.rt;
+        *(int*)((nint)c + 8) = (int)Module1.DefaultTimeout;
+        *(int*)((nint)c + 12) = Module1.DefaultRetries;
         *(int*)((nint)c + 16) = (int)Snmp_pp.snmp_version.version1;
         *(int*)((nint)c + 20) = (int)Snmp_pp.SnmpTarget.target_type.type_base;
         return c;
     }
 
-    internal static unsafe Snmp_pp.Pdu* aaf(Snmp_pp.Pdu* c, Snmp_pp.Pdu* t)
+    internal static unsafe Snmp_pp.Pdu* PduCopyCtor(Snmp_pp.Pdu* c, Snmp_pp.Pdu* t)
     {
         Module1.PduCtor(c);
         return Module1.PduAssign(c, t);
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.CTarget ajk(Snmp_pp.SnmpTarget* target)
+    internal static unsafe Org.Snmp.Snmp_pp.CTarget WrapCTargetCopy(Snmp_pp.SnmpTarget* target)
     {
         std.gt holder;
         Module1.CTargetHolderCtor(&holder, Module1.NewCTarget((Snmp_pp.CTarget*)target));
         return Module1.WrapCTarget(&holder);
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.UTarget ajl(Snmp_pp.SnmpTarget* target)
+    internal static unsafe Org.Snmp.Snmp_pp.UTarget WrapUTargetCopy(Snmp_pp.SnmpTarget* target)
     {
         std.gu holder;
         Module1.UTargetHolderCtor(&holder, Module1.NewUTarget((Snmp_pp.UTarget*)target));
@@ -159,19 +159,19 @@ internal partial class Module1
         c[1 + 26] = 0;
     }
 
-    internal static unsafe void afg(Snmp_pp.hc* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void AddressListClear(Snmp_pp.hc* c) => Module1.ClearBlockList((int*)c);
 
-    internal static unsafe void afi(Snmp_pp.hd* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void SecondListClear(Snmp_pp.hd* c) => Module1.ClearBlockList((int*)c);
 
-    internal static unsafe void afl(Snmp_pp.he* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void TargetListClear(Snmp_pp.he* c) => Module1.ClearBlockList((int*)c);
 
-    internal static unsafe void afx(Snmp_pp.hi* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void UdpAddressListClear(Snmp_pp.hi* c) => Module1.ClearBlockList((int*)c);
 
     /// <summary>
     /// Appends a copy of t, adding a block when the last one is full. When the copy cannot be
     /// made the count stays as it was.
     /// </summary>
-    internal static unsafe void akn(Snmp_pp.he* c, Snmp_pp.SnmpTarget* t)
+    internal static unsafe void TargetListAdd(Snmp_pp.he* c, Snmp_pp.SnmpTarget* t)
     {
         Snmp_pp.SnmpTarget* copy;
         try
@@ -218,44 +218,44 @@ internal partial class Module1
         *(int*)c = count + 1;
     }
 
-    internal static unsafe string alh(Snmp_pp.TimeTicks* c)
+    internal static unsafe string TimeTicksText(Snmp_pp.TimeTicks* c)
     {
         return new string(Module1.TimeTicksToText(c));
     }
 
-    internal static unsafe string aly(Snmp_pp.OctetStr* c)
+    internal static unsafe string OctetStrText(Snmp_pp.OctetStr* c)
     {
         return new string(Module1.OctetStrToText(c));
     }
 
-    internal static unsafe string ama(Snmp_pp.Oid* c)
+    internal static unsafe string OidText(Snmp_pp.Oid* c)
     {
         return new string(Module1.OidGetPrintable(c));
     }
 
     // This module has both process-wide and native start-up work.
-    internal static bool amm() => true;
+    internal static bool HasPerProcess() => true;
 
-    internal static bool amn() => true;
+    internal static bool HasNative() => true;
 
     /// <summary>
     /// Default-domain start-up: the native part, then the process-wide exit list.
     /// </summary>
-    internal static void amq()
+    internal static void DefaultDomainInitialize()
     {
         Module1.__native_startup_state = __enative_startup_state.__initializing;
-        Module1.ri = true;
+        Module1.nativeStartedHere = true;
         Module1.__native_startup_state = __enative_startup_state.__initialized;
-        Module1.qz = true;
+        Module1.nativeInitialized = true;
         Module1._initatexit_m();
-        Module1.qx = true;
-        Module1.qy = true;
+        Module1.processInitialized = true;
+        Module1.startupEntered = true;
     }
 
     /// <summary>
     /// The start-up stages. Each sets its stage message first, so that a failure reports it.
     /// </summary>
-    internal static unsafe void anf(b.LanguageSupport* c)
+    internal static unsafe void LanguageSupportInitializeStages(b.LanguageSupport* c)
     {
         Module1.initState1 = b.Progress.State.Started;
         if (Module1.NeedsInitialization())
@@ -275,9 +275,9 @@ internal partial class Module1
         Module1.initState4 = b.Progress.State.Completed;
     }
 
-    internal static unsafe void ani()
+    internal static unsafe void DefaultDomainUninitialize()
     {
-        if (Module1.qy)
+        if (Module1.startupEntered)
             Module1.DefaultDomainExit(null);
     }
 
@@ -306,11 +306,11 @@ internal partial class Module1
 
     internal static unsafe void _exit_callback()
     {
-        fixed (void*** begin = &Module1.rn, end = &Module1.ro)
+        fixed (void*** begin = &Module1.__onexitbegin_m, end = &Module1.__onexitend_m)
             Module1.RunExitList(begin, end);
     }
 
-    internal static unsafe void anv(object value)
+    internal static unsafe void StoreLockObject(object value)
     {
         if (Module1.lockHandlePtr == null)
         {
@@ -321,13 +321,13 @@ internal partial class Module1
         handle.Target = value;
     }
 
-    internal static object anw()
+    internal static object GetLockObject()
     {
         ValueType handle = Module1.GetLockHandle();
         return handle == null ? null : ((GCHandle)handle).Target;
     }
 
-    internal static unsafe void anx()
+    internal static unsafe void FreeLockHandle()
     {
         ValueType handle = Module1.GetLockHandle();
         if (handle == null)

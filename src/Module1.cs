@@ -921,9 +921,9 @@ internal partial class Module1
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
-        Module1.us(c, false, 0U);
+        Module1.StringTidy(c, false, 0U);
         // uint.MaxValue as the count means "to the end of _Right".
-        Module1.uq(c, _Right, 0U, uint.MaxValue);
+        Module1.StringAssign(c, _Right, 0U, uint.MaxValue);
         return c;
     }
 
@@ -935,7 +935,7 @@ internal partial class Module1
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
-        Module1.us(c, false, 0U);
+        Module1.StringTidy(c, false, 0U);
         sbyte* numPtr1;
         uint num;
         if (*_Ptr == 0)
@@ -949,7 +949,7 @@ internal partial class Module1
             while ((int)*++numPtr1 != 0);
             num = (uint)(int)((nint)numPtr1 - (nint)_Ptr);
         }
-        Module1.uq(c, _Ptr, num);
+        Module1.StringAssign(c, _Ptr, num);
         return c;
     }
 
@@ -961,14 +961,14 @@ internal partial class Module1
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
-        Module1.us(c, false, 0U);
+        Module1.StringTidy(c, false, 0U);
         Module1.StringAssignRvalue(c, _Right);
         return c;
     }
 
     internal static unsafe void StringDtor(std.br* c)
     {
-        Module1.us(c, true, 0U);
+        Module1.StringTidy(c, true, 0U);
     }
 
     internal static unsafe uint StringSize(std.br* c)
@@ -1061,7 +1061,7 @@ internal partial class Module1
         *(int*)((nint)c + 20) = *(int*)((nint)_Right + 20);
         // The source is reset only after its size and capacity have been copied, because the reset
         // overwrites both fields.
-        Module1.us(_Right, false, 0U);
+        Module1.StringTidy(_Right, false, 0U);
     }
 
     internal static unsafe std.br* StringAssignCString(std.br* c, sbyte* _Ptr)
@@ -1079,7 +1079,7 @@ internal partial class Module1
             while ((int)*++numPtr1 != 0);
             num = (uint)(int)((nint)numPtr1 - (nint)_Ptr);
         }
-        return Module1.uq(c, _Ptr, num);
+        return Module1.StringAssign(c, _Ptr, num);
     }
 
     internal static unsafe uint StringLength(std.br* c)
@@ -1642,7 +1642,7 @@ internal partial class Module1
     /// </summary>
     internal static void OctetStrSetDefaultOutputType(Snmp_pp.OctetStr.OutputType ot)
     {
-        ru = ot;
+        DefaultOutputType = ot;
     }
 
     internal static unsafe uint OctetStrLength(Snmp_pp.OctetStr* c)
@@ -1799,12 +1799,12 @@ internal partial class Module1
     /// </summary>
     internal static void SetDefaultTimeout(uint t)
     {
-        rw = t;
+        DefaultTimeout = t;
     }
 
     internal static void SetDefaultRetries(int r)
     {
-        rt = r;
+        DefaultRetries = r;
     }
 
     internal static unsafe Snmp_pp.GenAddress* SnmpTargetAddress(Snmp_pp.SnmpTarget* c)
@@ -2063,9 +2063,9 @@ internal partial class Module1
         switch (*(int*)((nint)target + 20))
         {
             case 1:
-                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.ajk(target);
+                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.WrapCTargetCopy(target);
             case 2:
-                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.ajl(target);
+                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.WrapUTargetCopy(target);
             default:
                 throw new ArgumentException("Invalid target type: " + ((int)*(int*)((nint)target + 20)).ToString(), nameof(target));
         }
@@ -2097,7 +2097,7 @@ internal partial class Module1
 
     internal static unsafe void AddressListDtor(Snmp_pp.hc* c)
     {
-        Module1.afg(c);
+        Module1.AddressListClear(c);
     }
 
     internal static unsafe Snmp_pp.hd* SecondListCtor(Snmp_pp.hd* c)
@@ -2110,7 +2110,7 @@ internal partial class Module1
 
     internal static unsafe void SecondListDtor(Snmp_pp.hd* c)
     {
-        Module1.afi(c);
+        Module1.SecondListClear(c);
     }
 
     internal static unsafe Snmp_pp.he* TargetListCtor(Snmp_pp.he* c)
@@ -2123,7 +2123,7 @@ internal partial class Module1
 
     internal static unsafe void TargetListDtor(Snmp_pp.he* c)
     {
-        Module1.afl(c);
+        Module1.TargetListClear(c);
     }
 
     internal static unsafe std.gf* SyntaxHolderCtor(std.gf* c, Snmp_pp.SnmpSyntax* _Ptr)
@@ -2400,7 +2400,7 @@ internal partial class Module1
 
     internal static unsafe void UdpAddressListDtor(Snmp_pp.hi* c)
     {
-        Module1.afx(c);
+        Module1.UdpAddressListClear(c);
     }
 
     /// <summary>
@@ -2687,7 +2687,7 @@ internal partial class Module1
 
     internal static unsafe string TimeTicksToManagedString(Snmp_pp.TimeTicks* ut)
     {
-        return Module1.alh(ut);
+        return Module1.TimeTicksText(ut);
     }
 
     internal static unsafe string ReturnStringKeepAlive(object _this, string* ret)
@@ -3310,7 +3310,7 @@ internal partial class Module1
         try
         {
             if (ptr != null)
-                numPtr = Module1.zl(ptr, t);
+                numPtr = Module1.SnmpTargetCtor(ptr, t);
             else
                 numPtr = null;
             flag = true;
@@ -3396,7 +3396,7 @@ internal partial class Module1
 
     internal static unsafe string OctetStrToManagedString(Snmp_pp.OctetStr* ut)
     {
-        return Module1.aly(ut);
+        return Module1.OctetStrText(ut);
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.SnmpSyntax ReturnSyntaxKeepAlive(object _this, Org.Snmp.Snmp_pp.SnmpSyntax* ret)
@@ -3407,7 +3407,7 @@ internal partial class Module1
 
     internal static unsafe string OidToManagedString(Snmp_pp.Oid* ut)
     {
-        return Module1.ama(ut);
+        return Module1.OidText(ut);
     }
 
     internal static unsafe Snmp_pp.Pdu* NewPdu(Snmp_pp.Pdu* t)
@@ -3418,7 +3418,7 @@ internal partial class Module1
         try
         {
             if (ptr != null)
-                numPtr = Module1.aaf(ptr, t);
+                numPtr = Module1.PduCopyCtor(ptr, t);
             else
                 numPtr = null;
             flag = true;
@@ -3511,7 +3511,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FillTargetList(System.Collections.IList list, Snmp_pp.he* collection)
     {
-        Module1.afl(collection);
+        Module1.TargetListClear(collection);
         if (list == null)
             return;
         int num = 0;
@@ -3522,7 +3522,7 @@ internal partial class Module1
         do
         {
             snmpTarget = enumerator.Current as Org.Snmp.Snmp_pp.SnmpTarget;
-            Module1.akn(collection, snmpTarget.WrappedRef());
+            Module1.TargetListAdd(collection, snmpTarget.WrappedRef());
             // Keeps the wrapper alive until the native list has taken its copy, so the finalizer
             // cannot free the source while it is being read.
             GC.KeepAlive(snmpTarget);
@@ -4022,16 +4022,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        return (byte)(Module1.amm() && !Module1.qx || Module1.amn() && !Module1.qz && Module1.__native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0;
+        return (byte)(Module1.HasPerProcess() && !Module1.processInitialized || Module1.HasNative() && !Module1.nativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0;
     }
 
     /// <summary>
-    /// Returns the qy flag unchanged.
+    /// Returns the startupEntered flag unchanged.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool GetInitFlag()
     {
-        return Module1.qy;
+        return Module1.startupEntered;
     }
 
     /// <summary>
@@ -4081,7 +4081,7 @@ internal partial class Module1
     internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* c)
     {
         Module1.HandleHolderSet((ik*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        Module1.amq();
+        Module1.DefaultDomainInitialize();
     }
 
     /// <summary>
@@ -4104,23 +4104,23 @@ internal partial class Module1
 
     /// <summary>
     /// Exit path for the default domain. It runs the exit callbacks, clears the state flags, and,
-    /// if the native runtime was started here (ri), shuts it down with _cexit and marks it
+    /// if the native runtime was started here (nativeStartedHere), shuts it down with _cexit and marks it
     /// uninitialized. That allows a later start to run initialization again.
     /// </summary>
     [SecurityCritical]
     internal static unsafe int DefaultDomainExit(void* cookie)
     {
         Module1._exit_callback();
-        Module1.qx = false;
-        if (Module1.ri)
+        Module1.processInitialized = false;
+        if (Module1.nativeStartedHere)
         {
             // _cexit must run before the state is reset to uninitialized, so that native teardown
             // finishes while the state still says "started".
             Module1._cexit();
             Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-            Module1.ri = false;
+            Module1.nativeStartedHere = false;
         }
-        Module1.qz = false;
+        Module1.nativeInitialized = false;
         return 0;
     }
 
@@ -4135,18 +4135,18 @@ internal partial class Module1
     {
         if (Module1.initializedFlag == 0 || Interlocked.Exchange(ref Module1.uninitializedFlag, 1) != 0)
             return;
-        // The count is read before the callbacks run. Only the caller that brings ra to zero
+        // The count is read before the callbacks run. Only the caller that brings appDomainCount to zero
         // performs the final teardown after them.
-        bool flag = Interlocked.Decrement(ref Module1.ra) == 0;
+        bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
         Module1.RunAppExitCallbacks();
         if (!flag)
             return;
-        Module1.ani();
+        Module1.DefaultDomainUninitialize();
     }
 
     /// <summary>
-    /// Undoes one start-up after a failure. It decrements ra, runs the appdomain exit callbacks,
-    /// and performs the final teardown only when ra reaches zero. Any exception raised during this
+    /// Undoes one start-up after a failure. It decrements appDomainCount, runs the appdomain exit callbacks,
+    /// and performs the final teardown only when appDomainCount reaches zero. Any exception raised during this
     /// is reported together with the original failure as a nested load exception.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -4156,11 +4156,11 @@ internal partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref Module1.ra) == 0;
+            bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
             Module1.RunAppExitCallbacks();
             if (!flag)
                 return;
-            Module1.ani();
+            Module1.DefaultDomainUninitialize();
         }
         catch (Exception ex)
         {
@@ -4190,7 +4190,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs module start-up under a constrained region and counts this appdomain in ra before the
+    /// Runs module start-up under a constrained region and counts this appdomain in appDomainCount before the
     /// remaining start-up steps. If any step throws, the count is undone through Cleanup, and the
     /// failure is rethrown as a ModuleLoadException carrying the stage message last stored in the
     /// handle.
@@ -4216,10 +4216,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref Module1.ra);
+                Interlocked.Increment(ref Module1.appDomainCount);
                 flag = true;
             }
-            Module1.anf(c);
+            Module1.LanguageSupportInitializeStages(c);
         }
         catch (Exception ex)
         {
@@ -4314,7 +4314,7 @@ internal partial class Module1
     internal static unsafe void SetLockObject(object value)
     {
         Module1.lockHandlePtr = null;
-        Module1.anv(value);
+        Module1.StoreLockObject(value);
     }
 
     [DebuggerStepThrough]
@@ -4323,7 +4323,7 @@ internal partial class Module1
     internal static bool HasLock()
     {
         // A lock exists when the lock object is non-null.
-        return (byte)(Module1.anw() != null ? 1 : 0) != 0;
+        return (byte)(Module1.GetLockObject() != null ? 1 : 0) != 0;
     }
 
     /// <summary>
@@ -4353,7 +4353,7 @@ internal partial class Module1
         --Module1.lockRefCount;
         if (Module1.lockRefCount != 0)
             return;
-        Module1.anx();
+        Module1.FreeLockHandle();
     }
 
     [DebuggerStepThrough]
@@ -4362,14 +4362,14 @@ internal partial class Module1
     {
         // These must be called only while a lock exists; TryEnterLock and TryExitLock check for it
         // first.
-        Monitor.Enter(Module1.anw());
+        Monitor.Enter(Module1.GetLockObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLock()
     {
-        Monitor.Exit(Module1.anw());
+        Monitor.Exit(Module1.GetLockObject());
     }
 
     /// <summary>
@@ -4511,7 +4511,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets up the list behind the rn, ro and rm fields: 128 bytes, which is room for 32 four-byte
+    /// Sets up the list behind the __onexitbegin_m, __onexitend_m and __exit_list_size_m fields: 128 bytes, which is room for 32 four-byte
     /// entries, with begin and end equal because the list starts empty. It returns 1 only when the
     /// lock could be acquired.
     /// </summary>
@@ -4526,9 +4526,9 @@ internal partial class Module1
             IntPtr hglobal = Marshal.AllocHGlobal(128);
             // The stored pointer is encoded, which matches the decode that _atexit_helper performs
             // before using it.
-            Module1.rn = (void**)Module1.EncodePointer(hglobal.ToPointer());
-            Module1.ro = Module1.rn;
-            Module1.rm = 32U;
+            Module1.__onexitbegin_m = (void**)Module1.EncodePointer(hglobal.ToPointer());
+            Module1.__onexitend_m = Module1.__onexitbegin_m;
+            Module1.__exit_list_size_m = 32U;
             num = 1;
         }
         return num;

@@ -32,8 +32,8 @@ public unsafe class ModuleTests
             Assert.Equal(0, Module1._atexit_helper(&First, size, end, begin));
             Assert.Equal(0, Module1._atexit_helper(&Second, size, end, begin));
         }
-        fixed (uint* size = &Module1.rm)
-        fixed (void*** begin = &Module1.rn, end = &Module1.ro)
+        fixed (uint* size = &Module1.__exit_list_size_m)
+        fixed (void*** begin = &Module1.__onexitbegin_m, end = &Module1.__onexitend_m)
             Assert.Equal(0, Module1._atexit_helper(&ProcessWide, size, end, begin));
         calls.Clear();
 
@@ -49,14 +49,14 @@ public unsafe class ModuleTests
     public void ExitListGrowsAndRunsNewestFirst()
     {
         Assert.Equal(1, Module1._initatexit_m());
-        fixed (uint* size = &Module1.rm)
-        fixed (void*** begin = &Module1.rn, end = &Module1.ro)
+        fixed (uint* size = &Module1.__exit_list_size_m)
+        fixed (void*** begin = &Module1.__onexitbegin_m, end = &Module1.__onexitend_m)
         {
             for (int i = 0; i < 40; ++i)
                 Assert.Equal(0, Module1._atexit_helper(i < 20 ? &First : &Second, size, end, begin));
             Assert.Equal(-1, Module1._atexit_helper(null, size, end, begin));
         }
-        Assert.True(Module1.rm > 32U);
+        Assert.True(Module1.__exit_list_size_m > 32U);
         calls.Clear();
 
         Module1._exit_callback();
@@ -107,8 +107,8 @@ public unsafe class ModuleTests
 
         Module1.StringAssignCString(s, (sbyte*)*(int*)s + 10);
         Assert.Equal("abcdefghij", Text(s));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.uq(s, other, 4U, 1U));
-        Module1.uq(s, other, 1U, uint.MaxValue);
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.StringAssign(s, other, 4U, 1U));
+        Module1.StringAssign(s, other, 1U, uint.MaxValue);
         Assert.Equal("bc", Text(s));
     }
 
