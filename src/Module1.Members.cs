@@ -38,7 +38,7 @@ internal partial class Module1
         set { *DefaultSlot(2) = value; }
     }
 
-    private static unsafe sbyte* StringChars(std.br* c)
+    private static unsafe sbyte* StringChars(std.basic_string* c)
     {
         return 16U <= *(uint*)((nint)c + 20) ? (sbyte*)*(int*)c : (sbyte*)c;
     }
@@ -47,7 +47,7 @@ internal partial class Module1
     /// Resets the string to the inline form holding newSize characters. When built and the
     /// characters are on the heap, the first newSize of them move inline and the buffer is freed.
     /// </summary>
-    internal static unsafe void StringTidy(std.br* c, bool built, uint newSize)
+    internal static unsafe void StringTidy(std.basic_string* c, bool built, uint newSize)
     {
         if (built && 16U <= *(uint*)((nint)c + 20))
         {
@@ -63,7 +63,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns count characters of right from pos; uint.MaxValue as count means to the end.
     /// </summary>
-    internal static unsafe std.br* StringAssign(std.br* c, std.br* right, uint pos, uint count)
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* c, std.basic_string* right, uint pos, uint count)
     {
         uint size = Module1.StringSize(right);
         if (pos > size)
@@ -80,7 +80,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe std.br* StringAssign(std.br* c, sbyte* ptr, uint count)
+    internal static unsafe std.basic_string* StringAssign(std.basic_string* c, sbyte* ptr, uint count)
     {
         if (Module1.StringInside(c, ptr))
             return Module1.StringAssign(c, c, (uint)(ptr - Module1.StringChars(c)), count);
@@ -124,14 +124,14 @@ internal partial class Module1
 
     internal static unsafe Org.Snmp.Snmp_pp.CTarget WrapCTargetCopy(Snmp_pp.SnmpTarget* target)
     {
-        std.gt holder;
+        std.CTargetHolder holder;
         Module1.CTargetHolderCtor(&holder, Module1.NewCTarget((Snmp_pp.CTarget*)target));
         return Module1.WrapCTarget(&holder);
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.UTarget WrapUTargetCopy(Snmp_pp.SnmpTarget* target)
     {
-        std.gu holder;
+        std.UTargetHolder holder;
         Module1.UTargetHolderCtor(&holder, Module1.NewUTarget((Snmp_pp.UTarget*)target));
         return Module1.WrapUTarget(&holder);
     }
@@ -159,19 +159,19 @@ internal partial class Module1
         c[1 + 26] = 0;
     }
 
-    internal static unsafe void AddressListClear(Snmp_pp.hc* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void AddressListClear(Snmp_pp.AddressList* c) => Module1.ClearBlockList((int*)c);
 
     internal static unsafe void SecondListClear(Snmp_pp.hd* c) => Module1.ClearBlockList((int*)c);
 
-    internal static unsafe void TargetListClear(Snmp_pp.he* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void TargetListClear(Snmp_pp.TargetList* c) => Module1.ClearBlockList((int*)c);
 
-    internal static unsafe void UdpAddressListClear(Snmp_pp.hi* c) => Module1.ClearBlockList((int*)c);
+    internal static unsafe void UdpAddressListClear(Snmp_pp.UdpAddressList* c) => Module1.ClearBlockList((int*)c);
 
     /// <summary>
     /// Appends a copy of t, adding a block when the last one is full. When the copy cannot be
     /// made the count stays as it was.
     /// </summary>
-    internal static unsafe void TargetListAdd(Snmp_pp.he* c, Snmp_pp.SnmpTarget* t)
+    internal static unsafe void TargetListAdd(Snmp_pp.TargetList* c, Snmp_pp.SnmpTarget* t)
     {
         Snmp_pp.SnmpTarget* copy;
         try
@@ -197,13 +197,13 @@ internal partial class Module1
             return;
         }
         int count = *(int*)c;
-        Snmp_pp.he.cBlock* block = (Snmp_pp.he.cBlock*)((nint)c + 4);
+        Snmp_pp.TargetList.cBlock* block = (Snmp_pp.TargetList.cBlock*)((nint)c + 4);
         for (int i = count / 25; i > 0; --i)
         {
-            Snmp_pp.he.cBlock* next = (Snmp_pp.he.cBlock*)*(int*)((nint)block + 104);
+            Snmp_pp.TargetList.cBlock* next = (Snmp_pp.TargetList.cBlock*)*(int*)((nint)block + 104);
             if (next == null)
             {
-                next = (Snmp_pp.he.cBlock*)Module1.@new(108U);
+                next = (Snmp_pp.TargetList.cBlock*)Module1.@new(108U);
                 if (next == null)
                 {
                     Module1.delete((void*)copy);
@@ -255,24 +255,24 @@ internal partial class Module1
     /// <summary>
     /// The start-up stages. Each sets its stage message first, so that a failure reports it.
     /// </summary>
-    internal static unsafe void LanguageSupportInitializeStages(b.LanguageSupport* c)
+    internal static unsafe void LanguageSupportInitializeStages(CrtImplementationDetails.LanguageSupport* c)
     {
-        Module1.initState1 = b.Progress.State.Started;
+        Module1.defaultDomainProgress = CrtImplementationDetails.Progress.State.Started;
         if (Module1.NeedsInitialization())
             Module1.InitializeDefaultDomain(c);
-        Module1.initState1 = b.Progress.State.Completed;
-        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load during appdomain initialization.\n");
-        Module1.initState2 = b.Progress.State.Started;
+        Module1.defaultDomainProgress = CrtImplementationDetails.Progress.State.Completed;
+        Module1.HandleHolderSet((HandleHolder*)c, "The C++ module failed to load during appdomain initialization.\n");
+        Module1.appDomainExitListProgress = CrtImplementationDetails.Progress.State.Started;
         Module1._initatexit_app_domain();
-        Module1.initState2 = b.Progress.State.Completed;
-        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load while setting its initialization flags.\n");
-        Module1.initState3 = b.Progress.State.Started;
+        Module1.appDomainExitListProgress = CrtImplementationDetails.Progress.State.Completed;
+        Module1.HandleHolderSet((HandleHolder*)c, "The C++ module failed to load while setting its initialization flags.\n");
+        Module1.initializationFlagsProgress = CrtImplementationDetails.Progress.State.Started;
         Module1.initializedFlag = 1;
         Module1.defaultDomainFlag = true;
-        Module1.initState3 = b.Progress.State.Completed;
-        Module1.initState4 = b.Progress.State.Started;
+        Module1.initializationFlagsProgress = CrtImplementationDetails.Progress.State.Completed;
+        Module1.unloadEventsProgress = CrtImplementationDetails.Progress.State.Started;
         Module1.RegisterUnloadEvents(c);
-        Module1.initState4 = b.Progress.State.Completed;
+        Module1.unloadEventsProgress = CrtImplementationDetails.Progress.State.Completed;
     }
 
     internal static unsafe void DefaultDomainUninitialize()
@@ -338,7 +338,7 @@ internal partial class Module1
 
     internal static unsafe void __crt_dll_initialize()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         Module1.LanguageSupportCtor(&languageSupport);
         try
         {

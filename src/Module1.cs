@@ -9,12 +9,12 @@ using System.Threading;
 internal partial class Module1
 {
     [FixedAddressValueType] internal static int uninitializedFlag;
-    [FixedAddressValueType] internal static b.Progress.State initState1;
+    [FixedAddressValueType] internal static CrtImplementationDetails.Progress.State defaultDomainProgress;
     [FixedAddressValueType] internal static bool defaultDomainFlag;
-    [FixedAddressValueType] internal static b.Progress.State initState2;
+    [FixedAddressValueType] internal static CrtImplementationDetails.Progress.State appDomainExitListProgress;
     [FixedAddressValueType] internal static int initializedFlag;
-    [FixedAddressValueType] internal static b.Progress.State initState3;
-    [FixedAddressValueType] internal static b.Progress.State initState4;
+    [FixedAddressValueType] internal static CrtImplementationDetails.Progress.State initializationFlagsProgress;
+    [FixedAddressValueType] internal static CrtImplementationDetails.Progress.State unloadEventsProgress;
     [FixedAddressValueType] internal static uint __exit_list_size_app_domain;
     [FixedAddressValueType] internal static unsafe void** __onexitbegin_app_domain;
     [FixedAddressValueType] internal static unsafe void** __onexitend_app_domain;
@@ -917,7 +917,7 @@ internal partial class Module1
     /// The size and capacity fields are zeroed before the first library call, because that call
     /// reads them to decide whether there is a buffer to release.
     /// </summary>
-    internal static unsafe std.br* StringCtor(std.br* c, std.br* _Right)
+    internal static unsafe std.basic_string* StringCtor(std.basic_string* c, std.basic_string* _Right)
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
@@ -931,7 +931,7 @@ internal partial class Module1
     /// The length is measured up to the NUL. An empty C string gives 0 without reading past the
     /// first byte.
     /// </summary>
-    internal static unsafe std.br* StringCtor(std.br* c, sbyte* _Ptr)
+    internal static unsafe std.basic_string* StringCtor(std.basic_string* c, sbyte* _Ptr)
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
@@ -957,7 +957,7 @@ internal partial class Module1
     /// Initializes c as empty and then takes over _Right's storage. Afterwards _Right is left
     /// empty.
     /// </summary>
-    internal static unsafe std.br* StringMoveCtor(std.br* c, std.br* _Right)
+    internal static unsafe std.basic_string* StringMoveCtor(std.basic_string* c, std.basic_string* _Right)
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
@@ -966,56 +966,56 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void StringDtor(std.br* c)
+    internal static unsafe void StringDtor(std.basic_string* c)
     {
         Module1.StringTidy(c, true, 0U);
     }
 
-    internal static unsafe uint StringSize(std.br* c)
+    internal static unsafe uint StringSize(std.basic_string* c)
     {
         return (uint)*(int*)((nint)c + 16);
     }
 
-    internal static unsafe std.dd* CharHolderCtor(std.dd* c, sbyte* _Ptr)
+    internal static unsafe std.CharHolder* CharHolderCtor(std.CharHolder* c, sbyte* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe void CharHolderDtor(std.dd* c)
+    internal static unsafe void CharHolderDtor(std.CharHolder* c)
     {
         Module1.delete((void*)*(int*)c);
     }
 
-    internal static unsafe sbyte* CharHolderGet(std.dd* c)
+    internal static unsafe sbyte* CharHolderGet(std.CharHolder* c)
     {
         return (sbyte*)*(int*)c;
     }
 
-    internal static unsafe sbyte* CharHolderRelease(std.dd* c)
+    internal static unsafe sbyte* CharHolderRelease(std.CharHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (sbyte*)num;
     }
 
-    internal static unsafe std.de* ByteHolderCtor(std.de* c, byte* _Ptr)
+    internal static unsafe std.ByteHolder* ByteHolderCtor(std.ByteHolder* c, byte* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe void ByteHolderDtor(std.de* c)
+    internal static unsafe void ByteHolderDtor(std.ByteHolder* c)
     {
         Module1.delete((void*)*(int*)c);
     }
 
-    internal static unsafe byte* ByteHolderGet(std.de* c)
+    internal static unsafe byte* ByteHolderGet(std.ByteHolder* c)
     {
         return (byte*)*(int*)c;
     }
 
-    internal static unsafe byte* ByteHolderRelease(std.de* c)
+    internal static unsafe byte* ByteHolderRelease(std.ByteHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
@@ -1027,7 +1027,7 @@ internal partial class Module1
     /// size at +16 and capacity at +20. A capacity of 16 or more means the first 4 bytes hold a
     /// heap pointer; a smaller capacity means the characters are stored inline at +0.
     /// </summary>
-    internal static unsafe void StringAssignRvalue(std.br* c, std.br* _Right)
+    internal static unsafe void StringAssignRvalue(std.basic_string* c, std.basic_string* _Right)
     {
         uint num;
         // In heap mode only the pointer is taken over, and the source slot is zeroed so that the
@@ -1064,7 +1064,7 @@ internal partial class Module1
         Module1.StringTidy(_Right, false, 0U);
     }
 
-    internal static unsafe std.br* StringAssignCString(std.br* c, sbyte* _Ptr)
+    internal static unsafe std.basic_string* StringAssignCString(std.basic_string* c, sbyte* _Ptr)
     {
         uint num;
         sbyte* numPtr1;
@@ -1082,29 +1082,29 @@ internal partial class Module1
         return Module1.StringAssign(c, _Ptr, num);
     }
 
-    internal static unsafe uint StringLength(std.br* c)
+    internal static unsafe uint StringLength(std.basic_string* c)
     {
         return (uint)*(int*)((nint)c + 16);
     }
 
-    internal static unsafe std.df* CharAllocatorCtor(std.df* c)
+    internal static unsafe std.allocator* CharAllocatorCtor(std.allocator* c)
     {
         return c;
     }
 
-    internal static unsafe std.dg* StringValCtor(std.dg* c, std.df* A_0)
+    internal static unsafe std._String_val* StringValCtor(std._String_val* c, std.allocator* A_0)
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
         return c;
     }
 
-    internal static unsafe std.dh* StringValGetAllocator(std.dg* c, std.dh* e)
+    internal static unsafe std._Wrap_alloc* StringValGetAllocator(std._String_val* c, std._Wrap_alloc* e)
     {
         return e;
     }
 
-    internal static unsafe std.dh* WrapAllocatorSelectCopy(std.dh* c, std.dh* e)
+    internal static unsafe std._Wrap_alloc* WrapAllocatorSelectCopy(std._Wrap_alloc* c, std._Wrap_alloc* e)
     {
         return e;
     }
@@ -1116,7 +1116,7 @@ internal partial class Module1
     /// and A+5 is not.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringInside(std.br* c, sbyte* _Ptr)
+    internal static unsafe bool StringInside(std.basic_string* c, sbyte* _Ptr)
     {
         if (_Ptr != null)
         {
@@ -1132,12 +1132,12 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe std.dh* WrapAllocatorCtor(std.dh* c)
+    internal static unsafe std._Wrap_alloc* WrapAllocatorCtor(std._Wrap_alloc* c)
     {
         return c;
     }
 
-    internal static unsafe std.dh* WrapAllocatorCtor(std.dh* c, std.df* _Right)
+    internal static unsafe std._Wrap_alloc* WrapAllocatorCtor(std._Wrap_alloc* c, std.allocator* _Right)
     {
         return c;
     }
@@ -1145,17 +1145,17 @@ internal partial class Module1
     /// <summary>
     /// The count is ignored, because single-object delete frees the whole block.
     /// </summary>
-    internal static unsafe void WrapAllocatorDeallocate(std.dh* c, sbyte* _Ptr, uint _Count)
+    internal static unsafe void WrapAllocatorDeallocate(std._Wrap_alloc* c, sbyte* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.df* CharAllocatorCopy(std.df* c, std.df* _Al)
+    internal static unsafe std.allocator* CharAllocatorCopy(std.allocator* c, std.allocator* _Al)
     {
         return c;
     }
 
-    internal static unsafe std.dk* StringStorageInit(std.dk* c)
+    internal static unsafe std.StringStorage* StringStorageInit(std.StringStorage* c)
     {
         *(int*)((nint)c + 16) = 0;
         *(int*)((nint)c + 20) = 0;
@@ -1166,23 +1166,23 @@ internal partial class Module1
     /// This limit is one below uint.MaxValue, which leaves room to add 1 for the terminator without
     /// overflow.
     /// </summary>
-    internal static unsafe uint StringMaxSize(std.br* c)
+    internal static unsafe uint StringMaxSize(std.basic_string* c)
     {
         // The largest length the string can hold.
         return 4294967294U;
     }
 
-    internal static unsafe std.df* CharAllocatorSelectCopy(std.df* c, std.df* e)
+    internal static unsafe std.allocator* CharAllocatorSelectCopy(std.allocator* c, std.allocator* e)
     {
         return e;
     }
 
-    internal static unsafe std.df* CharAllocatorCtor(std.df* c, std.df* A_0)
+    internal static unsafe std.allocator* CharAllocatorCtor(std.allocator* c, std.allocator* A_0)
     {
         return c;
     }
 
-    internal static unsafe void CharAllocatorDeallocate(std.df* c, sbyte* _Ptr, uint __unnamed001)
+    internal static unsafe void CharAllocatorDeallocate(std.allocator* c, sbyte* _Ptr, uint __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
@@ -1196,7 +1196,7 @@ internal partial class Module1
     /// A zero count returns null without allocating. When a non-zero request fails, the failure
     /// handler runs first and null is returned only if that handler returns.
     /// </summary>
-    internal static unsafe sbyte* WrapAllocatorAllocate(std.dh* c, uint _Count)
+    internal static unsafe sbyte* WrapAllocatorAllocate(std._Wrap_alloc* c, uint _Count)
     {
         void* voidPtr = null;
         if (_Count != 0U)
@@ -1211,12 +1211,12 @@ internal partial class Module1
         return (sbyte*)voidPtr;
     }
 
-    internal static unsafe uint WrapAllocatorMaxSize(std.dh* c)
+    internal static unsafe uint WrapAllocatorMaxSize(std._Wrap_alloc* c)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe sbyte* CharAllocatorAllocate(std.df* c, uint _Count)
+    internal static unsafe sbyte* CharAllocatorAllocate(std.allocator* c, uint _Count)
     {
         void* voidPtr = null;
         if (_Count != 0U)
@@ -1231,17 +1231,17 @@ internal partial class Module1
         return (sbyte*)voidPtr;
     }
 
-    internal static unsafe uint AllocatorTraitsMaxSize(std.df* _Al)
+    internal static unsafe uint AllocatorTraitsMaxSize(std.allocator* _Al)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint CharAllocatorMaxSize(std.df* c)
+    internal static unsafe uint CharAllocatorMaxSize(std.allocator* c)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe std.br* ForwardString(std.br* _Arg)
+    internal static unsafe std.basic_string* ForwardString(std.basic_string* _Arg)
     {
         return _Arg;
     }
@@ -1250,7 +1250,7 @@ internal partial class Module1
     /// Stores *e into *_Ptr when the slot is non-null. The flag and finally pattern mirrors
     /// placement construction: it would release the slot only if the store threw.
     /// </summary>
-    internal static unsafe void WrapAllocatorConstruct(std.dh* c, sbyte** _Ptr, sbyte** e)
+    internal static unsafe void WrapAllocatorConstruct(std._Wrap_alloc* c, sbyte** _Ptr, sbyte** e)
     {
         sbyte** numPtr = _Ptr;
         bool flag = false;
@@ -1270,7 +1270,7 @@ internal partial class Module1
     /// <summary>
     /// Does nothing, because a char pointer needs no destruction.
     /// </summary>
-    internal static unsafe void WrapAllocatorDestroy(std.dh* c, sbyte** _Ptr)
+    internal static unsafe void WrapAllocatorDestroy(std._Wrap_alloc* c, sbyte** _Ptr)
     {
     }
 
@@ -1299,7 +1299,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void AllocatorTraitsConstruct(std.df* _Al, sbyte** _Ptr, sbyte** c)
+    internal static unsafe void AllocatorTraitsConstruct(std.allocator* _Al, sbyte** _Ptr, sbyte** c)
     {
         sbyte** numPtr = _Ptr;
         bool flag = false;
@@ -1316,11 +1316,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void AllocatorTraitsDestroy(std.df* _Al, sbyte** _Ptr)
+    internal static unsafe void AllocatorTraitsDestroy(std.allocator* _Al, sbyte** _Ptr)
     {
     }
 
-    internal static unsafe void CharAllocatorConstruct(std.df* c, sbyte** _Ptr, sbyte** e)
+    internal static unsafe void CharAllocatorConstruct(std.allocator* c, sbyte** _Ptr, sbyte** e)
     {
         sbyte** numPtr = _Ptr;
         bool flag = false;
@@ -1337,7 +1337,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void CharAllocatorDestroy(std.df* c, sbyte** _Ptr)
+    internal static unsafe void CharAllocatorDestroy(std.allocator* c, sbyte** _Ptr)
     {
     }
 
@@ -2087,7 +2087,7 @@ internal partial class Module1
     /// Starts a block list empty: count 0 and both links of the embedded first block null. The
     /// block's links are at +100 and +104, just past its 25 four-byte slots.
     /// </summary>
-    internal static unsafe Snmp_pp.hc* AddressListCtor(Snmp_pp.hc* c)
+    internal static unsafe Snmp_pp.AddressList* AddressListCtor(Snmp_pp.AddressList* c)
     {
         *(int*)c = 0;
         *(int*)((nint)c + 4 + 100) = 0;
@@ -2095,7 +2095,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void AddressListDtor(Snmp_pp.hc* c)
+    internal static unsafe void AddressListDtor(Snmp_pp.AddressList* c)
     {
         Module1.AddressListClear(c);
     }
@@ -2113,7 +2113,7 @@ internal partial class Module1
         Module1.SecondListClear(c);
     }
 
-    internal static unsafe Snmp_pp.he* TargetListCtor(Snmp_pp.he* c)
+    internal static unsafe Snmp_pp.TargetList* TargetListCtor(Snmp_pp.TargetList* c)
     {
         *(int*)c = 0;
         *(int*)((nint)c + 4 + 100) = 0;
@@ -2121,12 +2121,12 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void TargetListDtor(Snmp_pp.he* c)
+    internal static unsafe void TargetListDtor(Snmp_pp.TargetList* c)
     {
         Module1.TargetListClear(c);
     }
 
-    internal static unsafe std.gf* SyntaxHolderCtor(std.gf* c, Snmp_pp.SnmpSyntax* _Ptr)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderCtor(std.SyntaxHolder* c, Snmp_pp.SnmpSyntax* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
@@ -2136,47 +2136,47 @@ internal partial class Module1
     /// Release hands the pointer to the caller and zeroes the slot, so the holder's destructor will
     /// not free it. After this the caller owns the object.
     /// </summary>
-    internal static unsafe Snmp_pp.SnmpSyntax* SyntaxHolderRelease(std.gf* c)
+    internal static unsafe Snmp_pp.SnmpSyntax* SyntaxHolderRelease(std.SyntaxHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.SnmpSyntax*)num;
     }
 
-    internal static unsafe std.gh* UInt32HolderCtor(std.gh* c, Snmp_pp.SnmpUInt32* _Ptr)
+    internal static unsafe std.UInt32Holder* UInt32HolderCtor(std.UInt32Holder* c, Snmp_pp.SnmpUInt32* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe std.gi* TimeTicksHolderCtor(std.gi* c, Snmp_pp.TimeTicks* _Ptr)
+    internal static unsafe std.TimeTicksHolder* TimeTicksHolderCtor(std.TimeTicksHolder* c, Snmp_pp.TimeTicks* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderGet(std.gi* c)
+    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderGet(std.TimeTicksHolder* c)
     {
         return (Snmp_pp.TimeTicks*)*(int*)c;
     }
 
-    internal static unsafe std.gj* OidHolderCtor(std.gj* c, Snmp_pp.Oid* _Ptr)
+    internal static unsafe std.OidHolder* OidHolderCtor(std.OidHolder* c, Snmp_pp.Oid* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.Oid* OidHolderGet(std.gj* c)
+    internal static unsafe Snmp_pp.Oid* OidHolderGet(std.OidHolder* c)
     {
         return (Snmp_pp.Oid*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Oid* OidHolderDeref(std.gj* c)
+    internal static unsafe Snmp_pp.Oid* OidHolderDeref(std.OidHolder* c)
     {
         return (Snmp_pp.Oid*)*(int*)c;
     }
 
-    internal static unsafe hf* CharArrayHolderCtor(hf* c, sbyte* p)
+    internal static unsafe CharArrayHolder* CharArrayHolderCtor(CharArrayHolder* c, sbyte* p)
     {
         *(int*)c = (int)p;
         return c;
@@ -2186,211 +2186,211 @@ internal partial class Module1
     /// Array holders free with array delete, unlike the plain holders, which use single-object
     /// delete. Each kind must only be given memory from the matching allocator.
     /// </summary>
-    internal static unsafe void CharArrayHolderDtor(hf* c)
+    internal static unsafe void CharArrayHolderDtor(CharArrayHolder* c)
     {
         Module1.DeleteArray((void*)*(int*)c);
     }
 
-    internal static unsafe sbyte* CharArrayHolderGet(hf* c)
+    internal static unsafe sbyte* CharArrayHolderGet(CharArrayHolder* c)
     {
         return (sbyte*)*(int*)c;
     }
 
-    internal static unsafe hg* WCharArrayHolderCtor(hg* c, char* p)
+    internal static unsafe WCharArrayHolder* WCharArrayHolderCtor(WCharArrayHolder* c, char* p)
     {
         *(int*)c = (int)p;
         return c;
     }
 
-    internal static unsafe void WCharArrayHolderDtor(hg* c)
+    internal static unsafe void WCharArrayHolderDtor(WCharArrayHolder* c)
     {
         Module1.DeleteArray((void*)*(int*)c);
     }
 
-    internal static unsafe std.gk* OctetStrHolderCtor(std.gk* c, Snmp_pp.OctetStr* _Ptr)
+    internal static unsafe std.OctetStrHolder* OctetStrHolderCtor(std.OctetStrHolder* c, Snmp_pp.OctetStr* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderGet(std.gk* c)
+    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderGet(std.OctetStrHolder* c)
     {
         return (Snmp_pp.OctetStr*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderDeref(std.gk* c)
+    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderDeref(std.OctetStrHolder* c)
     {
         return (Snmp_pp.OctetStr*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderMember(std.gk* c)
+    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderMember(std.OctetStrHolder* c)
     {
         return (Snmp_pp.OctetStr*)*(int*)c;
     }
 
-    internal static unsafe hh* ByteArrayHolderCtor(hh* c, byte* p)
+    internal static unsafe ByteArrayHolder* ByteArrayHolderCtor(ByteArrayHolder* c, byte* p)
     {
         *(int*)c = (int)p;
         return c;
     }
 
-    internal static unsafe void ByteArrayHolderDtor(hh* c)
+    internal static unsafe void ByteArrayHolderDtor(ByteArrayHolder* c)
     {
         Module1.DeleteArray((void*)*(int*)c);
     }
 
-    internal static unsafe byte* ByteArrayHolderGet(hh* c)
+    internal static unsafe byte* ByteArrayHolderGet(ByteArrayHolder* c)
     {
         return (byte*)*(int*)c;
     }
 
-    internal static unsafe std.gl* AddressHolderCtor(std.gl* c, Snmp_pp.Address* _Ptr)
+    internal static unsafe std.AddressHolder* AddressHolderCtor(std.AddressHolder* c, Snmp_pp.Address* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe std.gm* IpAddressHolderCtor(std.gm* c, Snmp_pp.IpAddress* _Ptr)
+    internal static unsafe std.IpAddressHolder* IpAddressHolderCtor(std.IpAddressHolder* c, Snmp_pp.IpAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderGet(std.gm* c)
+    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderGet(std.IpAddressHolder* c)
     {
         return (Snmp_pp.IpAddress*)*(int*)c;
     }
 
-    internal static unsafe std.gn* UdpAddressHolderCtor(std.gn* c, Snmp_pp.UdpAddress* _Ptr)
+    internal static unsafe std.UdpAddressHolder* UdpAddressHolderCtor(std.UdpAddressHolder* c, Snmp_pp.UdpAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderGet(std.gn* c)
+    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderGet(std.UdpAddressHolder* c)
     {
         return (Snmp_pp.UdpAddress*)*(int*)c;
     }
 
-    internal static unsafe std.go* GenAddressHolderCtor(std.go* c, Snmp_pp.GenAddress* _Ptr)
+    internal static unsafe std.GenAddressHolder* GenAddressHolderCtor(std.GenAddressHolder* c, Snmp_pp.GenAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderGet(std.go* c)
+    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderGet(std.GenAddressHolder* c)
     {
         return (Snmp_pp.GenAddress*)*(int*)c;
     }
 
-    internal static unsafe std.gp* MacAddressHolderCtor(std.gp* c, Snmp_pp.MacAddress* _Ptr)
+    internal static unsafe std.MacAddressHolder* MacAddressHolderCtor(std.MacAddressHolder* c, Snmp_pp.MacAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderGet(std.gp* c)
+    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderGet(std.MacAddressHolder* c)
     {
         return (Snmp_pp.MacAddress*)*(int*)c;
     }
 
-    internal static unsafe std.gq* IpxAddressHolderCtor(std.gq* c, Snmp_pp.IpxAddress* _Ptr)
+    internal static unsafe std.IpxAddressHolder* IpxAddressHolderCtor(std.IpxAddressHolder* c, Snmp_pp.IpxAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe std.gs* TargetHolderCtor(std.gs* c, Snmp_pp.SnmpTarget* _Ptr)
+    internal static unsafe std.TargetHolder* TargetHolderCtor(std.TargetHolder* c, Snmp_pp.SnmpTarget* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.SnmpTarget* TargetHolderRelease(std.gs* c)
+    internal static unsafe Snmp_pp.SnmpTarget* TargetHolderRelease(std.TargetHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.SnmpTarget*)num;
     }
 
-    internal static unsafe std.gt* CTargetHolderCtor(std.gt* c, Snmp_pp.CTarget* _Ptr)
+    internal static unsafe std.CTargetHolder* CTargetHolderCtor(std.CTargetHolder* c, Snmp_pp.CTarget* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.CTarget* CTargetHolderGet(std.gt* c)
+    internal static unsafe Snmp_pp.CTarget* CTargetHolderGet(std.CTargetHolder* c)
     {
         return (Snmp_pp.CTarget*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.CTarget* CTargetHolderRelease(std.gt* c)
+    internal static unsafe Snmp_pp.CTarget* CTargetHolderRelease(std.CTargetHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.CTarget*)num;
     }
 
-    internal static unsafe std.gu* UTargetHolderCtor(std.gu* c, Snmp_pp.UTarget* _Ptr)
+    internal static unsafe std.UTargetHolder* UTargetHolderCtor(std.UTargetHolder* c, Snmp_pp.UTarget* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.UTarget* UTargetHolderGet(std.gu* c)
+    internal static unsafe Snmp_pp.UTarget* UTargetHolderGet(std.UTargetHolder* c)
     {
         return (Snmp_pp.UTarget*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.UTarget* UTargetHolderRelease(std.gu* c)
+    internal static unsafe Snmp_pp.UTarget* UTargetHolderRelease(std.UTargetHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.UTarget*)num;
     }
 
-    internal static unsafe std.gv* VbHolderCtor(std.gv* c, Snmp_pp.Vb* _Ptr)
+    internal static unsafe std.VbHolder* VbHolderCtor(std.VbHolder* c, Snmp_pp.Vb* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.Vb* VbHolderGet(std.gv* c)
+    internal static unsafe Snmp_pp.Vb* VbHolderGet(std.VbHolder* c)
     {
         return (Snmp_pp.Vb*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Vb* VbHolderRelease(std.gv* c)
+    internal static unsafe Snmp_pp.Vb* VbHolderRelease(std.VbHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.Vb*)num;
     }
 
-    internal static unsafe std.gw* PduHolderCtor(std.gw* c, Snmp_pp.Pdu* _Ptr)
+    internal static unsafe std.PduHolder* PduHolderCtor(std.PduHolder* c, Snmp_pp.Pdu* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.Pdu* PduHolderGet(std.gw* c)
+    internal static unsafe Snmp_pp.Pdu* PduHolderGet(std.PduHolder* c)
     {
         return (Snmp_pp.Pdu*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Pdu* PduHolderDeref(std.gw* c)
+    internal static unsafe Snmp_pp.Pdu* PduHolderDeref(std.PduHolder* c)
     {
         return (Snmp_pp.Pdu*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Pdu* PduHolderRelease(std.gw* c)
+    internal static unsafe Snmp_pp.Pdu* PduHolderRelease(std.PduHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.Pdu*)num;
     }
 
-    internal static unsafe Snmp_pp.hi* UdpAddressListCtor(Snmp_pp.hi* c)
+    internal static unsafe Snmp_pp.UdpAddressList* UdpAddressListCtor(Snmp_pp.UdpAddressList* c)
     {
         *(int*)c = 0;
         *(int*)((nint)c + 4 + 100) = 0;
@@ -2398,7 +2398,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe void UdpAddressListDtor(Snmp_pp.hi* c)
+    internal static unsafe void UdpAddressListDtor(Snmp_pp.UdpAddressList* c)
     {
         Module1.UdpAddressListClear(c);
     }
@@ -2408,11 +2408,11 @@ internal partial class Module1
     /// third block, reached by following the next link (+104) twice. An index outside [0, count)
     /// returns -1 and leaves *t unchanged.
     /// </summary>
-    internal static unsafe int AddressListGet(Snmp_pp.hc* c, Snmp_pp.GenAddress** t, int p)
+    internal static unsafe int AddressListGet(Snmp_pp.AddressList* c, Snmp_pp.GenAddress** t, int p)
     {
         if (p >= 0 && p < *(int*)c)
         {
-            Snmp_pp.hc.cBlock* blockPtr = (Snmp_pp.hc.cBlock*)((nint)c + 4);
+            Snmp_pp.AddressList.cBlock* blockPtr = (Snmp_pp.AddressList.cBlock*)((nint)c + 4);
             int num1 = p / 25;
             int num2 = num1;
             int num3 = p - num1 * 25;
@@ -2421,7 +2421,7 @@ internal partial class Module1
                 int num4 = num2;
                 do
                 {
-                    blockPtr = (Snmp_pp.hc.cBlock*)*(int*)((nint)blockPtr + 104);
+                    blockPtr = (Snmp_pp.AddressList.cBlock*)*(int*)((nint)blockPtr + 104);
                     --num4;
                 }
                 while ((uint)num4 > 0U);
@@ -2436,10 +2436,10 @@ internal partial class Module1
     /// <summary>
     /// Only the links are set; the 25 entry slots are left as they were.
     /// </summary>
-    internal static unsafe Snmp_pp.hc.cBlock* AddressListBlockCtor(
-      Snmp_pp.hc.cBlock* c,
-      Snmp_pp.hc.cBlock* p,
-      Snmp_pp.hc.cBlock* n)
+    internal static unsafe Snmp_pp.AddressList.cBlock* AddressListBlockCtor(
+      Snmp_pp.AddressList.cBlock* c,
+      Snmp_pp.AddressList.cBlock* p,
+      Snmp_pp.AddressList.cBlock* n)
     {
         *(int*)((nint)c + 100) = (int)p;
         *(int*)((nint)c + 104) = (int)n;
@@ -2456,11 +2456,11 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe int TargetListGet(Snmp_pp.he* c, Snmp_pp.SnmpTarget** t, int p)
+    internal static unsafe int TargetListGet(Snmp_pp.TargetList* c, Snmp_pp.SnmpTarget** t, int p)
     {
         if (p >= 0 && p < *(int*)c)
         {
-            Snmp_pp.he.cBlock* blockPtr = (Snmp_pp.he.cBlock*)((nint)c + 4);
+            Snmp_pp.TargetList.cBlock* blockPtr = (Snmp_pp.TargetList.cBlock*)((nint)c + 4);
             int num1 = p / 25;
             int num2 = num1;
             int num3 = p - num1 * 25;
@@ -2469,7 +2469,7 @@ internal partial class Module1
                 int num4 = num2;
                 do
                 {
-                    blockPtr = (Snmp_pp.he.cBlock*)*(int*)((nint)blockPtr + 104);
+                    blockPtr = (Snmp_pp.TargetList.cBlock*)*(int*)((nint)blockPtr + 104);
                     --num4;
                 }
                 while ((uint)num4 > 0U);
@@ -2481,70 +2481,70 @@ internal partial class Module1
             return -1;
     }
 
-    internal static unsafe Snmp_pp.he.cBlock* TargetListBlockCtor(
-      Snmp_pp.he.cBlock* c,
-      Snmp_pp.he.cBlock* p,
-      Snmp_pp.he.cBlock* n)
+    internal static unsafe Snmp_pp.TargetList.cBlock* TargetListBlockCtor(
+      Snmp_pp.TargetList.cBlock* c,
+      Snmp_pp.TargetList.cBlock* p,
+      Snmp_pp.TargetList.cBlock* n)
     {
         *(int*)((nint)c + 100) = (int)p;
         *(int*)((nint)c + 104) = (int)n;
         return c;
     }
 
-    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderDeref(std.gi* c)
+    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderDeref(std.TimeTicksHolder* c)
     {
         return (Snmp_pp.TimeTicks*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Oid* OidHolderMember(std.gj* c)
+    internal static unsafe Snmp_pp.Oid* OidHolderMember(std.OidHolder* c)
     {
         return (Snmp_pp.Oid*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderDeref(std.gm* c)
+    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderDeref(std.IpAddressHolder* c)
     {
         return (Snmp_pp.IpAddress*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderDeref(std.gn* c)
+    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderDeref(std.UdpAddressHolder* c)
     {
         return (Snmp_pp.UdpAddress*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderDeref(std.go* c)
+    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderDeref(std.GenAddressHolder* c)
     {
         return (Snmp_pp.GenAddress*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderDeref(std.gp* c)
+    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderDeref(std.MacAddressHolder* c)
     {
         return (Snmp_pp.MacAddress*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.CTarget* CTargetHolderDeref(std.gt* c)
+    internal static unsafe Snmp_pp.CTarget* CTargetHolderDeref(std.CTargetHolder* c)
     {
         return (Snmp_pp.CTarget*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.UTarget* UTargetHolderDeref(std.gu* c)
+    internal static unsafe Snmp_pp.UTarget* UTargetHolderDeref(std.UTargetHolder* c)
     {
         return (Snmp_pp.UTarget*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Vb* VbHolderDeref(std.gv* c)
+    internal static unsafe Snmp_pp.Vb* VbHolderDeref(std.VbHolder* c)
     {
         return (Snmp_pp.Vb*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.Pdu* PduHolderMember(std.gw* c)
+    internal static unsafe Snmp_pp.Pdu* PduHolderMember(std.PduHolder* c)
     {
         return (Snmp_pp.Pdu*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.hi.cBlock* UdpAddressListBlockCtor(
-      Snmp_pp.hi.cBlock* c,
-      Snmp_pp.hi.cBlock* p,
-      Snmp_pp.hi.cBlock* n)
+    internal static unsafe Snmp_pp.UdpAddressList.cBlock* UdpAddressListBlockCtor(
+      Snmp_pp.UdpAddressList.cBlock* c,
+      Snmp_pp.UdpAddressList.cBlock* p,
+      Snmp_pp.UdpAddressList.cBlock* n)
     {
         *(int*)((nint)c + 100) = (int)p;
         *(int*)((nint)c + 104) = (int)n;
@@ -2615,7 +2615,7 @@ internal partial class Module1
     /// Transfers ownership from one holder to another: the source slot is zeroed, so exactly one
     /// holder owns the object afterwards.
     /// </summary>
-    internal static unsafe std.gf* SyntaxHolderFromInt32Holder(std.gf* c, std.gg* _Right)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderFromInt32Holder(std.SyntaxHolder* c, std.Int32Holder* _Right)
     {
         Snmp_pp.SnmpInt32* numPtr = (Snmp_pp.SnmpInt32*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2677,7 +2677,7 @@ internal partial class Module1
         return (uint)*ret;
     }
 
-    internal static unsafe std.gf* SyntaxHolderFromUInt32Holder(std.gf* c, std.gh* _Right)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderFromUInt32Holder(std.SyntaxHolder* c, std.UInt32Holder* _Right)
     {
         Snmp_pp.SnmpUInt32* numPtr = (Snmp_pp.SnmpUInt32*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2696,7 +2696,7 @@ internal partial class Module1
         return (string)*ret;
     }
 
-    internal static unsafe std.gh* UInt32HolderFromTimeTicksHolder(std.gh* c, std.gi* _Right)
+    internal static unsafe std.UInt32Holder* UInt32HolderFromTimeTicksHolder(std.UInt32Holder* c, std.TimeTicksHolder* _Right)
     {
         Snmp_pp.TimeTicks* numPtr = (Snmp_pp.TimeTicks*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2768,7 +2768,7 @@ internal partial class Module1
     /// Wrappers take the holder pointer; the wrapper constructor decides whether it takes ownership
     /// from the holder.
     /// </summary>
-    internal static unsafe Org.Snmp.Snmp_pp.Oid WrapOid(std.gj* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.Oid WrapOid(std.OidHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.Oid(aptr);
     }
@@ -2828,7 +2828,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe std.gf* SyntaxHolderFromOidHolder(std.gf* c, std.gj* _Right)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderFromOidHolder(std.SyntaxHolder* c, std.OidHolder* _Right)
     {
         Snmp_pp.Oid* ptr = (Snmp_pp.Oid*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2894,7 +2894,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.OctetStr WrapOctetStr(std.gk* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.OctetStr WrapOctetStr(std.OctetStrHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.OctetStr(aptr);
     }
@@ -2935,7 +2935,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe std.gf* SyntaxHolderFromOctetStrHolder(std.gf* c, std.gk* _Right)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderFromOctetStrHolder(std.SyntaxHolder* c, std.OctetStrHolder* _Right)
     {
         Snmp_pp.OctetStr* numPtr = (Snmp_pp.OctetStr*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2955,7 +2955,7 @@ internal partial class Module1
         return (Org.Snmp.Snmp_pp.ExceptionStatus)(*ret);
     }
 
-    internal static unsafe std.gf* SyntaxHolderFromAddressHolder(std.gf* c, std.gl* _Right)
+    internal static unsafe std.SyntaxHolder* SyntaxHolderFromAddressHolder(std.SyntaxHolder* c, std.AddressHolder* _Right)
     {
         Snmp_pp.Address* numPtr = (Snmp_pp.Address*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -2963,7 +2963,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.IpAddress WrapIpAddress(std.gm* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.IpAddress WrapIpAddress(std.IpAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.IpAddress(aptr);
     }
@@ -2974,7 +2974,7 @@ internal partial class Module1
         return (Org.Snmp.Snmp_pp.IpAddress)(*ret);
     }
 
-    internal static unsafe std.gl* AddressHolderFromIpAddressHolder(std.gl* c, std.gm* _Right)
+    internal static unsafe std.AddressHolder* AddressHolderFromIpAddressHolder(std.AddressHolder* c, std.IpAddressHolder* _Right)
     {
         Snmp_pp.IpAddress* numPtr = (Snmp_pp.IpAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3033,7 +3033,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.UdpAddress WrapUdpAddress(std.gn* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.UdpAddress WrapUdpAddress(std.UdpAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.UdpAddress(aptr);
     }
@@ -3044,7 +3044,7 @@ internal partial class Module1
         return (Org.Snmp.Snmp_pp.UdpAddress)(*ret);
     }
 
-    internal static unsafe std.gm* IpAddressHolderFromUdpAddressHolder(std.gm* c, std.gn* _Right)
+    internal static unsafe std.IpAddressHolder* IpAddressHolderFromUdpAddressHolder(std.IpAddressHolder* c, std.UdpAddressHolder* _Right)
     {
         Snmp_pp.UdpAddress* numPtr = (Snmp_pp.UdpAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3124,7 +3124,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe std.gl* AddressHolderFromGenAddressHolder(std.gl* c, std.go* _Right)
+    internal static unsafe std.AddressHolder* AddressHolderFromGenAddressHolder(std.AddressHolder* c, std.GenAddressHolder* _Right)
     {
         Snmp_pp.GenAddress* numPtr = (Snmp_pp.GenAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3132,7 +3132,7 @@ internal partial class Module1
         return c;
     }
 
-    internal static unsafe std.gl* AddressHolderFromMacAddressHolder(std.gl* c, std.gp* _Right)
+    internal static unsafe std.AddressHolder* AddressHolderFromMacAddressHolder(std.AddressHolder* c, std.MacAddressHolder* _Right)
     {
         Snmp_pp.MacAddress* numPtr = (Snmp_pp.MacAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3164,7 +3164,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.MacAddress WrapMacAddress(std.gp* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.MacAddress WrapMacAddress(std.MacAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.MacAddress(aptr);
     }
@@ -3175,7 +3175,7 @@ internal partial class Module1
         return (Org.Snmp.Snmp_pp.MacAddress)(*ret);
     }
 
-    internal static unsafe std.gl* AddressHolderFromIpxAddressHolder(std.gl* c, std.gq* _Right)
+    internal static unsafe std.AddressHolder* AddressHolderFromIpxAddressHolder(std.AddressHolder* c, std.IpxAddressHolder* _Right)
     {
         Snmp_pp.IpxAddress* numPtr = (Snmp_pp.IpxAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3207,7 +3207,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe std.gq* IpxAddressHolderFromIpxSockAddressHolder(std.gq* c, std.gr* _Right)
+    internal static unsafe std.IpxAddressHolder* IpxAddressHolderFromIpxSockAddressHolder(std.IpxAddressHolder* c, std.IpxSockAddressHolder* _Right)
     {
         Snmp_pp.IpxSockAddress* numPtr = (Snmp_pp.IpxSockAddress*)*(int*)_Right;
         *(int*)_Right = 0;
@@ -3287,7 +3287,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.GenAddress WrapGenAddress(std.go* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.GenAddress WrapGenAddress(std.GenAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.GenAddress(aptr);
     }
@@ -3350,7 +3350,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.CTarget WrapCTarget(std.gt* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.CTarget WrapCTarget(std.CTargetHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.CTarget(aptr);
     }
@@ -3389,7 +3389,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.UTarget WrapUTarget(std.gu* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.UTarget WrapUTarget(std.UTargetHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.UTarget(aptr);
     }
@@ -3434,7 +3434,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.Pdu WrapPdu(std.gw* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.Pdu WrapPdu(std.PduHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.Pdu(aptr);
     }
@@ -3445,7 +3445,7 @@ internal partial class Module1
         return (Org.Snmp.Snmp_pp.Pdu)(*ret);
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.Vb WrapVb(std.gv* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.Vb WrapVb(std.VbHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.Vb(aptr);
     }
@@ -3462,7 +3462,7 @@ internal partial class Module1
         return *ret;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.TimeTicks WrapTimeTicks(std.gi* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.TimeTicks WrapTimeTicks(std.TimeTicksHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.TimeTicks(aptr);
     }
@@ -3509,7 +3509,7 @@ internal partial class Module1
     /// null or empty. Each element must be an SnmpTarget; any other element yields null from the
     /// cast and the call throws.
     /// </summary>
-    internal static unsafe void FillTargetList(System.Collections.IList list, Snmp_pp.he* collection)
+    internal static unsafe void FillTargetList(System.Collections.IList list, Snmp_pp.TargetList* collection)
     {
         Module1.TargetListClear(collection);
         if (list == null)
@@ -3559,7 +3559,7 @@ internal partial class Module1
             return numPtr;
     }
 
-    internal static unsafe int AddressListCount(Snmp_pp.hc* c)
+    internal static unsafe int AddressListCount(Snmp_pp.AddressList* c)
     {
         return *(int*)c;
     }
@@ -3569,107 +3569,107 @@ internal partial class Module1
         return *(int*)c;
     }
 
-    internal static unsafe int TargetListCount(Snmp_pp.he* c)
+    internal static unsafe int TargetListCount(Snmp_pp.TargetList* c)
     {
         return *(int*)c;
     }
 
-    internal static unsafe Snmp_pp.SnmpInt32* Int32HolderRelease(std.gg* c)
+    internal static unsafe Snmp_pp.SnmpInt32* Int32HolderRelease(std.Int32Holder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.SnmpInt32*)num;
     }
 
-    internal static unsafe Snmp_pp.SnmpUInt32* UInt32HolderRelease(std.gh* c)
+    internal static unsafe Snmp_pp.SnmpUInt32* UInt32HolderRelease(std.UInt32Holder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.SnmpUInt32*)num;
     }
 
-    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderRelease(std.gi* c)
+    internal static unsafe Snmp_pp.TimeTicks* TimeTicksHolderRelease(std.TimeTicksHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.TimeTicks*)num;
     }
 
-    internal static unsafe Snmp_pp.Oid* OidHolderRelease(std.gj* c)
+    internal static unsafe Snmp_pp.Oid* OidHolderRelease(std.OidHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.Oid*)num;
     }
 
-    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderRelease(std.gk* c)
+    internal static unsafe Snmp_pp.OctetStr* OctetStrHolderRelease(std.OctetStrHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.OctetStr*)num;
     }
 
-    internal static unsafe Snmp_pp.Address* AddressHolderRelease(std.gl* c)
+    internal static unsafe Snmp_pp.Address* AddressHolderRelease(std.AddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.Address*)num;
     }
 
-    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderRelease(std.gm* c)
+    internal static unsafe Snmp_pp.IpAddress* IpAddressHolderRelease(std.IpAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.IpAddress*)num;
     }
 
-    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderMember(std.gn* c)
+    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderMember(std.UdpAddressHolder* c)
     {
         return (Snmp_pp.UdpAddress*)*(int*)c;
     }
 
-    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderRelease(std.gn* c)
+    internal static unsafe Snmp_pp.UdpAddress* UdpAddressHolderRelease(std.UdpAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.UdpAddress*)num;
     }
 
-    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderRelease(std.go* c)
+    internal static unsafe Snmp_pp.GenAddress* GenAddressHolderRelease(std.GenAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.GenAddress*)num;
     }
 
-    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderRelease(std.gp* c)
+    internal static unsafe Snmp_pp.MacAddress* MacAddressHolderRelease(std.MacAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.MacAddress*)num;
     }
 
-    internal static unsafe Snmp_pp.IpxAddress* IpxAddressHolderRelease(std.gq* c)
+    internal static unsafe Snmp_pp.IpxAddress* IpxAddressHolderRelease(std.IpxAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.IpxAddress*)num;
     }
 
-    internal static unsafe std.gr* IpxSockAddressHolderCtor(std.gr* c, Snmp_pp.IpxSockAddress* _Ptr)
+    internal static unsafe std.IpxSockAddressHolder* IpxSockAddressHolderCtor(std.IpxSockAddressHolder* c, Snmp_pp.IpxSockAddress* _Ptr)
     {
         *(int*)c = (int)_Ptr;
         return c;
     }
 
-    internal static unsafe Snmp_pp.IpxSockAddress* IpxSockAddressHolderRelease(std.gr* c)
+    internal static unsafe Snmp_pp.IpxSockAddress* IpxSockAddressHolderRelease(std.IpxSockAddressHolder* c)
     {
         int num = *(int*)c;
         *(int*)c = 0;
         return (Snmp_pp.IpxSockAddress*)num;
     }
 
-    internal static unsafe int UdpAddressListCount(Snmp_pp.hi* c)
+    internal static unsafe int UdpAddressListCount(Snmp_pp.UdpAddressList* c)
     {
         return *(int*)c;
     }
@@ -3678,11 +3678,11 @@ internal partial class Module1
     /// Same indexing as AddressListGet, but the entry is copied by assignment into t rather than
     /// handed out as a pointer, so t must already be a constructed UdpAddress.
     /// </summary>
-    internal static unsafe int UdpAddressListGet(Snmp_pp.hi* c, Snmp_pp.UdpAddress* t, int p)
+    internal static unsafe int UdpAddressListGet(Snmp_pp.UdpAddressList* c, Snmp_pp.UdpAddress* t, int p)
     {
         if (p >= 0 && p < *(int*)c)
         {
-            Snmp_pp.hi.cBlock* blockPtr = (Snmp_pp.hi.cBlock*)((nint)c + 4);
+            Snmp_pp.UdpAddressList.cBlock* blockPtr = (Snmp_pp.UdpAddressList.cBlock*)((nint)c + 4);
             int num1 = p / 25;
             int num2 = num1;
             int num3 = p - num1 * 25;
@@ -3691,7 +3691,7 @@ internal partial class Module1
                 int num4 = num2;
                 do
                 {
-                    blockPtr = (Snmp_pp.hi.cBlock*)*(int*)((nint)blockPtr + 104);
+                    blockPtr = (Snmp_pp.UdpAddressList.cBlock*)*(int*)((nint)blockPtr + 104);
                     --num4;
                 }
                 while ((uint)num4 > 0U);
@@ -3925,12 +3925,12 @@ internal partial class Module1
         return *ret;
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.IpxAddress WrapIpxAddress(std.gq* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.IpxAddress WrapIpxAddress(std.IpxAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.IpxAddress(aptr);
     }
 
-    internal static unsafe Org.Snmp.Snmp_pp.IpxSockAddress WrapIpxSockAddress(std.gr* aptr)
+    internal static unsafe Org.Snmp.Snmp_pp.IpxSockAddress WrapIpxSockAddress(std.IpxSockAddressHolder* aptr)
     {
         return new Org.Snmp.Snmp_pp.IpxSockAddress(aptr);
     }
@@ -3974,22 +3974,22 @@ internal partial class Module1
     /// </summary>
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     /// <summary>
@@ -4055,22 +4055,22 @@ internal partial class Module1
 
     internal static void ResetInitState3()
     {
-        Module1.initState3 = new b.Progress.State();
+        Module1.initializationFlagsProgress = new CrtImplementationDetails.Progress.State();
     }
 
     internal static void ResetInitState2()
     {
-        Module1.initState2 = new b.Progress.State();
+        Module1.appDomainExitListProgress = new CrtImplementationDetails.Progress.State();
     }
 
     internal static void ResetInitState4()
     {
-        Module1.initState4 = new b.Progress.State();
+        Module1.unloadEventsProgress = new CrtImplementationDetails.Progress.State();
     }
 
     internal static void ResetInitState1()
     {
-        Module1.initState1 = new b.Progress.State();
+        Module1.defaultDomainProgress = new CrtImplementationDetails.Progress.State();
     }
 
     /// <summary>
@@ -4078,9 +4078,9 @@ internal partial class Module1
     /// as a default-domain failure.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* c)
+    internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* c)
     {
-        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        Module1.HandleHolderSet((HandleHolder*)c, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         Module1.DefaultDomainInitialize();
     }
 
@@ -4090,9 +4090,9 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* c)
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* c)
     {
-        Module1.HandleHolderSet((ik*)c, "The C++ module failed to load during registration for the unload events.\n");
+        Module1.HandleHolderSet((HandleHolder*)c, "The C++ module failed to load during registration for the unload events.\n");
         Module1.RegisterModuleUninitializer(new EventHandler(Module1.DomainUnload));
     }
 
@@ -4152,7 +4152,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void Cleanup(b.LanguageSupport* c, Exception innerException)
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* c, Exception innerException)
     {
         try
         {
@@ -4177,16 +4177,16 @@ internal partial class Module1
     /// must free it.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* LanguageSupportCtor(b.LanguageSupport* c)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportCtor(CrtImplementationDetails.LanguageSupport* c)
     {
-        Module1.HandleHolderCtor((ik*)c);
+        Module1.HandleHolderCtor((HandleHolder*)c);
         return c;
     }
 
     [SecurityCritical]
-    internal static unsafe void LanguageSupportDtor(b.LanguageSupport* c)
+    internal static unsafe void LanguageSupportDtor(CrtImplementationDetails.LanguageSupport* c)
     {
-        Module1.HandleHolderDtor((ik*)c);
+        Module1.HandleHolderDtor((HandleHolder*)c);
     }
 
     /// <summary>
@@ -4198,7 +4198,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void LanguageSupportInitialize(b.LanguageSupport* c)
+    internal static unsafe void LanguageSupportInitialize(CrtImplementationDetails.LanguageSupport* c)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -4206,7 +4206,7 @@ internal partial class Module1
         {
             // The handle holds a message describing the current stage. Later stages overwrite it,
             // so a failure always reports the last stage that was started.
-            Module1.HandleHolderSet((ik*)c, "The C++ module failed to load.\n");
+            Module1.HandleHolderSet((HandleHolder*)c, "The C++ module failed to load.\n");
             // The increment sits in the finally block of an empty constrained try, so a thread
             // abort cannot land between the increment and setting flag. This keeps the count and
             // flag in step.
@@ -4227,13 +4227,13 @@ internal partial class Module1
             // decrement a count that this call never raised.
             if (flag)
                 Module1.Cleanup(c, ex);
-            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((ik*)c), ex);
+            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((HandleHolder*)c), ex);
         }
         catch
         {
             if (flag)
                 Module1.Cleanup(c, (Exception)null);
-            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((ik*)c), (Exception)null);
+            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((HandleHolder*)c), (Exception)null);
         }
     }
 
@@ -4243,7 +4243,7 @@ internal partial class Module1
     /// </summary>
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ik* HandleHolderCtor(ik* c)
+    internal static unsafe HandleHolder* HandleHolderCtor(HandleHolder* c)
     {
         IntPtr ptr = (IntPtr)GCHandle.Alloc((object)null);
         *(int*)c = (int)ptr.ToPointer();
@@ -4256,7 +4256,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void HandleHolderDtor(ik* c)
+    internal static unsafe void HandleHolderDtor(HandleHolder* c)
     {
         IntPtr ptr = new IntPtr(*(int*)c);
         GCHandle gcHandle = (GCHandle)ptr;
@@ -4270,7 +4270,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ik* HandleHolderSet(ik* c, string t)
+    internal static unsafe HandleHolder* HandleHolderSet(HandleHolder* c, string t)
     {
         IntPtr ptr = new IntPtr(*(int*)c);
         GCHandle gcHandle = (GCHandle)ptr;
@@ -4282,7 +4282,7 @@ internal partial class Module1
     /// Returns the current stage message. The caller reads it when reporting a load failure.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe string HandleHolderGet(ik* c)
+    internal static unsafe string HandleHolderGet(HandleHolder* c)
     {
         IntPtr ptr = new IntPtr(*(int*)c);
         GCHandle gcHandle = (GCHandle)ptr;
@@ -4559,12 +4559,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
     /// Converts a metadata method token from this module into a callable native function pointer.
-    /// The token must belong to the module that defines b.ThisModule.
+    /// The token must belong to the module that defines CrtImplementationDetails.ThisModule.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 // The module start-up types that the C++/CLI module keeps beside Module1.
-namespace b
+namespace CrtImplementationDetails
 {
     // Holds the GCHandle of the current start-up stage message (see Module1.HandleHolderCtor).
     [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct LanguageSupport { }

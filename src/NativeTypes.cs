@@ -62,7 +62,7 @@ namespace Snmp_pp
 
     // Lists kept in chained blocks: a count, then the first block of 25 entries and its links.
     [StructLayout(LayoutKind.Sequential, Size = 112)] [NativeCppClass]
-    internal struct hc
+    internal struct AddressList
     {
         [StructLayout(LayoutKind.Sequential, Size = 108)] [NativeCppClass] internal struct cBlock { }
     }
@@ -74,13 +74,13 @@ namespace Snmp_pp
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 112)] [NativeCppClass]
-    internal struct he
+    internal struct TargetList
     {
         [StructLayout(LayoutKind.Sequential, Size = 108)] [NativeCppClass] internal struct cBlock { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 112)] [NativeCppClass]
-    internal struct hi
+    internal struct UdpAddressList
     {
         [StructLayout(LayoutKind.Sequential, Size = 108)] [NativeCppClass] internal struct cBlock { }
     }
@@ -88,31 +88,31 @@ namespace Snmp_pp
 
 namespace std
 {
-    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct br { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct dg { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct dk { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct dd { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct de { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gf { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gg { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gh { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gi { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gj { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gk { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gl { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gm { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gn { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct go { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gp { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gq { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gr { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gs { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gt { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gu { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gv { }
-    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct gw { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct df { }
-    [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct dh { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct basic_string { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct _String_val { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] [NativeCppClass] internal struct StringStorage { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct CharHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct ByteHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct SyntaxHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct Int32Holder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct UInt32Holder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct TimeTicksHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct OidHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct OctetStrHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct AddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct IpAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct UdpAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct GenAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct MacAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct IpxAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct IpxSockAddressHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct TargetHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct CTargetHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct UTargetHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct VbHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct PduHolder { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct allocator { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct _Wrap_alloc { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct bq { }
     [StructLayout(LayoutKind.Sequential, Size = 1)] [NativeCppClass] internal struct dn { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct error_code { }
@@ -147,8 +147,8 @@ namespace Alsaro.Threading
 [StructLayout(LayoutKind.Sequential, Size = 8)] [NativeCppClass] internal struct _EXCEPTION_POINTERS { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] [NativeCppClass] internal struct _GUID { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] [NativeCppClass] internal struct _s__ThrowInfo { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct hf { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct hg { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct hh { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct ik { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct CharArrayHolder { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct WCharArrayHolder { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct ByteArrayHolder { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] [NativeCppClass] internal struct HandleHolder { }
 internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }

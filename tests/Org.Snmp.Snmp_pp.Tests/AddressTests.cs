@@ -19,7 +19,7 @@ public unsafe class AddressTests
         GenAddress* genUdp = Module1.NewGenAddress((Address*)udp);
         GenAddress* genIp = Module1.NewGenAddress((Address*)host);
         GenAddress* genSocket = Module1.NewGenAddress((Address*)socket);
-        std.gm holder;
+        std.IpAddressHolder holder;
         Module1.IpAddressHolderCtor(&holder, host);
 
         Assert.Equal(new byte[] { 127, 0, 0, 1, 0, 161 }, Native.AddressBytes(udp, 6));
@@ -66,9 +66,9 @@ public unsafe class AddressTests
             {
                 int* next = (int*)Module1.@new(108U);
                 if (udp)
-                    Module1.UdpAddressListBlockCtor((hi.cBlock*)next, (hi.cBlock*)block, null);
+                    Module1.UdpAddressListBlockCtor((UdpAddressList.cBlock*)next, (UdpAddressList.cBlock*)block, null);
                 else
-                    Module1.AddressListBlockCtor((hc.cBlock*)next, (hc.cBlock*)block, null);
+                    Module1.AddressListBlockCtor((AddressList.cBlock*)next, (AddressList.cBlock*)block, null);
                 block[26] = (int)next;
                 block = next;
             }
@@ -91,8 +91,8 @@ public unsafe class AddressTests
     [Fact]
     public void AddressListsReachEntriesAcrossBlocksAndClear()
     {
-        hc* addresses = Module1.AddressListCtor((hc*)Module1.@new(112U));
-        hi* udpAddresses = Module1.UdpAddressListCtor((hi*)Module1.@new(112U));
+        AddressList* addresses = Module1.AddressListCtor((AddressList*)Module1.@new(112U));
+        UdpAddressList* udpAddresses = Module1.UdpAddressListCtor((UdpAddressList*)Module1.@new(112U));
         void*[] entries = UdpAddresses(60);
         Fill((int*)addresses, entries, false);
         Fill((int*)udpAddresses, UdpAddresses(60), true);

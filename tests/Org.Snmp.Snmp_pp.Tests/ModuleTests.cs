@@ -25,7 +25,7 @@ public unsafe class ModuleTests
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
         Assert.True(Module1.GetInitFlag());
         Assert.True(Module1.HasLock());
-        Assert.Equal(b.Progress.State.Completed, Module1.initState4);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.unloadEventsProgress);
         fixed (uint* size = &Module1.__exit_list_size_app_domain)
         fixed (void*** begin = &Module1.__onexitbegin_app_domain, end = &Module1.__onexitend_app_domain)
         {
@@ -67,7 +67,7 @@ public unsafe class ModuleTests
         Assert.Equal(20, calls.IndexOf("first"));
     }
 
-    private static string Text(std.br* s)
+    private static string Text(std.basic_string* s)
     {
         sbyte* chars = 16U <= *(uint*)((nint)s + 20) ? (sbyte*)*(int*)s : (sbyte*)s;
         return new string(chars, 0, (int)Module1.StringSize(s));
@@ -77,7 +77,7 @@ public unsafe class ModuleTests
     public void StringsKeepTheirTextThroughCopyMoveAndAssign()
     {
         string longText = new string('x', 20) + new string('y', 20);
-        std.br heap, inline, copy, moved;
+        std.basic_string heap, inline, copy, moved;
         Module1.StringCtor(&heap, Native.Ansi(longText));
         Module1.StringCtor(&inline, Native.Ansi("short"));
 
@@ -102,8 +102,8 @@ public unsafe class ModuleTests
     [Fact]
     public void StringAssignsFromItsOwnTextAndRejectsAPositionPastTheEnd()
     {
-        std.br* s = Module1.StringCtor((std.br*)Module1.@new(24U), Native.Ansi("0123456789abcdefghij"));
-        std.br* other = Module1.StringCtor((std.br*)Module1.@new(24U), Native.Ansi("abc"));
+        std.basic_string* s = Module1.StringCtor((std.basic_string*)Module1.@new(24U), Native.Ansi("0123456789abcdefghij"));
+        std.basic_string* other = Module1.StringCtor((std.basic_string*)Module1.@new(24U), Native.Ansi("abc"));
 
         Module1.StringAssignCString(s, (sbyte*)*(int*)s + 10);
         Assert.Equal("abcdefghij", Text(s));

@@ -68,7 +68,7 @@ public unsafe class SessionTests
             Address* address = UdpAddress("127.0.0." + i + "/161");
             targets.Add(Module1.WrapTarget(i % 2 == 0 ? (SnmpTarget*)CommunityTarget(address) : (SnmpTarget*)UserTarget(address)));
         }
-        he* list = Module1.TargetListCtor((he*)Module1.@new(112U));
+        TargetList* list = Module1.TargetListCtor((TargetList*)Module1.@new(112U));
         SnmpTarget* found = null;
 
         Module1.FillTargetList(targets, list);
@@ -109,8 +109,8 @@ public unsafe class SessionTests
 
         Pdu* copy = Module1.NewPdu(pdu);
         Module1.PduTimestamp(copy, stamp);
-        std.gw pduHolder;
-        std.gv vbHolder;
+        std.PduHolder pduHolder;
+        std.VbHolder vbHolder;
         Vb* secondVb = (Vb*)*(int*)(*(int*)((nint)copy + 4) + 4);
         Module1.PduHolderCtor(&pduHolder, copy);
         Module1.VbHolderCtor(&vbHolder, Module1.VbCopyCtor((Vb*)Module1.@new(36U), secondVb));

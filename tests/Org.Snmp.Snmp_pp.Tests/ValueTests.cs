@@ -13,8 +13,8 @@ public unsafe class ValueTests
         TimeTicks* ticks = (TimeTicks*)Module1.@new(68U);
         *(uint*)((nint)ticks + 8) = 8640000U + 2U * 360000U + 3U * 6000U + 4U * 100U + 5U;
         Counter64* counter = Module1.NewCounter64();
-        std.gh holder;
-        std.gf syntaxHolder;
+        std.UInt32Holder holder;
+        std.SyntaxHolder syntaxHolder;
 
         SnmpInt32* clone = (SnmpInt32*)Module1.SnmpInt32Clone(int32);
         Module1.SnmpInt32Clear(int32);
@@ -42,7 +42,7 @@ public unsafe class ValueTests
     {
         sbyte* text = Native.Ansi("1.3.6.1.2.1.1.1.0");
         Oid* oid = Module1.NewOid(&text);
-        std.gj holder;
+        std.OidHolder holder;
 
         *Module1.OidElementAt(oid, 8U) = 5U;
         Oid* copy = Module1.NewOid(oid);
@@ -78,7 +78,7 @@ public unsafe class ValueTests
         OctetStr* text = Module1.NewOctetStr();
         OpaqueStr* opaque = (OpaqueStr*)Module1.NewOctetStr();
         *(int*)((nint)opaque + 4) = (int)Module1.OpaqueStrSyntax(opaque);
-        std.gk holder;
+        std.OctetStrHolder holder;
 
         Module1.OctetStrAssign(text, Native.Ansi("public"));
         OctetStr* copy = Module1.NewOctetStr(text);

@@ -30,51 +30,51 @@ namespace Org.Snmp.Snmp_pp
 
     public sealed unsafe class Oid : SnmpSyntax
     {
-        internal Oid(std.gj* aptr) : base(Module1.OidHolderRelease(aptr)) { }
+        internal Oid(std.OidHolder* aptr) : base(Module1.OidHolderRelease(aptr)) { }
 
         internal override void Destroy() => Module1.OidDtor((global::Snmp_pp.Oid*)native);
     }
 
     public sealed unsafe class OctetStr : SnmpSyntax
     {
-        internal OctetStr(std.gk* aptr) : base(Module1.OctetStrHolderRelease(aptr)) { }
+        internal OctetStr(std.OctetStrHolder* aptr) : base(Module1.OctetStrHolderRelease(aptr)) { }
 
         internal override void Destroy() => Module1.OctetStrDtor((global::Snmp_pp.OctetStr*)native);
     }
 
     public sealed unsafe class TimeTicks : SnmpSyntax
     {
-        internal TimeTicks(std.gi* aptr) : base(Module1.TimeTicksHolderRelease(aptr)) { }
+        internal TimeTicks(std.TimeTicksHolder* aptr) : base(Module1.TimeTicksHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class IpAddress : SnmpSyntax
     {
-        internal IpAddress(std.gm* aptr) : base(Module1.IpAddressHolderRelease(aptr)) { }
+        internal IpAddress(std.IpAddressHolder* aptr) : base(Module1.IpAddressHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class UdpAddress : SnmpSyntax
     {
-        internal UdpAddress(std.gn* aptr) : base(Module1.UdpAddressHolderRelease(aptr)) { }
+        internal UdpAddress(std.UdpAddressHolder* aptr) : base(Module1.UdpAddressHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class MacAddress : SnmpSyntax
     {
-        internal MacAddress(std.gp* aptr) : base(Module1.MacAddressHolderRelease(aptr)) { }
+        internal MacAddress(std.MacAddressHolder* aptr) : base(Module1.MacAddressHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class IpxAddress : SnmpSyntax
     {
-        internal IpxAddress(std.gq* aptr) : base(Module1.IpxAddressHolderRelease(aptr)) { }
+        internal IpxAddress(std.IpxAddressHolder* aptr) : base(Module1.IpxAddressHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class IpxSockAddress : SnmpSyntax
     {
-        internal IpxSockAddress(std.gr* aptr) : base(Module1.IpxSockAddressHolderRelease(aptr)) { }
+        internal IpxSockAddress(std.IpxSockAddressHolder* aptr) : base(Module1.IpxSockAddressHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class GenAddress : SnmpSyntax
     {
-        internal GenAddress(std.go* aptr) : base(Module1.GenAddressHolderRelease(aptr)) { }
+        internal GenAddress(std.GenAddressHolder* aptr) : base(Module1.GenAddressHolderRelease(aptr)) { }
     }
 
     /// <summary>
@@ -102,19 +102,19 @@ namespace Org.Snmp.Snmp_pp
 
     public sealed unsafe class CTarget : SnmpTarget
     {
-        internal CTarget(std.gt* aptr) : base((global::Snmp_pp.SnmpTarget*)Module1.CTargetHolderRelease(aptr)) { }
+        internal CTarget(std.CTargetHolder* aptr) : base((global::Snmp_pp.SnmpTarget*)Module1.CTargetHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class UTarget : SnmpTarget
     {
-        internal UTarget(std.gu* aptr) : base((global::Snmp_pp.SnmpTarget*)Module1.UTargetHolderRelease(aptr)) { }
+        internal UTarget(std.UTargetHolder* aptr) : base((global::Snmp_pp.SnmpTarget*)Module1.UTargetHolderRelease(aptr)) { }
     }
 
     public sealed unsafe class Pdu
     {
         internal readonly global::Snmp_pp.Pdu* native;
 
-        internal Pdu(std.gw* aptr)
+        internal Pdu(std.PduHolder* aptr)
         {
             native = Module1.PduHolderRelease(aptr);
         }
@@ -130,7 +130,7 @@ namespace Org.Snmp.Snmp_pp
     {
         internal readonly global::Snmp_pp.Vb* native;
 
-        internal Vb(std.gv* aptr)
+        internal Vb(std.VbHolder* aptr)
         {
             native = Module1.VbHolderRelease(aptr);
         }
