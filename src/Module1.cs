@@ -782,7 +782,7 @@ internal partial class Module1
     {
         // Categories are compared by address, so two distinct category objects never compare equal
         // even if they behave alike.
-        return (byte)(c == _Right ? 1 : 0) != 0;
+        return c == _Right;
     }
 
     internal static unsafe int ErrorCodeValue(std.error_code* c)
@@ -829,7 +829,7 @@ internal partial class Module1
       std.error_condition* _Right)
     {
         int num;
-        if ((byte)(*(uint*)((nint)c + 4) == *(uint*)((nint)_Right + 4) ? 1 : 0) != 0 && *(int*)c == *(int*)_Right)
+        if (*(uint*)((nint)c + 4) == *(uint*)((nint)_Right + 4) && *(int*)c == *(int*)_Right)
             num = 1;
         else
             num = 0;
@@ -860,7 +860,7 @@ internal partial class Module1
       int _Errval)
     {
         int num;
-        if ((byte)((nint)c == *(int*)((nint)_Code + 4) ? 1 : 0) != 0 && *(int*)_Code == _Errval)
+        if ((nint)c == *(int*)((nint)_Code + 4) && *(int*)_Code == _Errval)
             num = 1;
         else
             num = 0;
@@ -2063,9 +2063,9 @@ internal partial class Module1
         switch (*(int*)((nint)target + 20))
         {
             case 1:
-                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.WrapCTargetCopy(target);
+                return Module1.WrapCTargetCopy(target);
             case 2:
-                return (Org.Snmp.Snmp_pp.SnmpTarget)Module1.WrapUTargetCopy(target);
+                return Module1.WrapUTargetCopy(target);
             default:
                 throw new ArgumentException("Invalid target type: " + ((int)*(int*)((nint)target + 20)).ToString(), nameof(target));
         }
@@ -2777,13 +2777,13 @@ internal partial class Module1
     {
         GC.KeepAlive(_this);
         GC.KeepAlive(_that);
-        return (Org.Snmp.Snmp_pp.Oid)(*ret);
+        return *ret;
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.Oid ReturnOidKeepAlive(object _this, Org.Snmp.Snmp_pp.Oid* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Oid)(*ret);
+        return *ret;
     }
 
     internal static unsafe uint ReturnUIntKeepAliveAlt(object _this, uint* ret)
@@ -2902,7 +2902,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.OctetStr ReturnOctetStrKeepAlive(object _this, Org.Snmp.Snmp_pp.OctetStr* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.OctetStr)(*ret);
+        return *ret;
     }
 
     internal static unsafe byte[] ReturnByteArrayKeepAlive(object _this, byte[]* ret)
@@ -2952,7 +2952,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.ExceptionStatus ReturnExceptionStatusKeepAlive(object _this, Org.Snmp.Snmp_pp.ExceptionStatus* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.ExceptionStatus)(*ret);
+        return *ret;
     }
 
     internal static unsafe std.SyntaxHolder* SyntaxHolderFromAddressHolder(std.SyntaxHolder* c, std.AddressHolder* _Right)
@@ -2971,7 +2971,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.IpAddress ReturnIpAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.IpAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.IpAddress)(*ret);
+        return *ret;
     }
 
     internal static unsafe std.AddressHolder* AddressHolderFromIpAddressHolder(std.AddressHolder* c, std.IpAddressHolder* _Right)
@@ -3041,7 +3041,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.UdpAddress ReturnUdpAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.UdpAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.UdpAddress)(*ret);
+        return *ret;
     }
 
     internal static unsafe std.IpAddressHolder* IpAddressHolderFromUdpAddressHolder(std.IpAddressHolder* c, std.UdpAddressHolder* _Right)
@@ -3172,7 +3172,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.MacAddress ReturnMacAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.MacAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.MacAddress)(*ret);
+        return *ret;
     }
 
     internal static unsafe std.AddressHolder* AddressHolderFromIpxAddressHolder(std.AddressHolder* c, std.IpxAddressHolder* _Right)
@@ -3295,7 +3295,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.GenAddress ReturnGenAddressKeepAlive(object _this, Org.Snmp.Snmp_pp.GenAddress* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.GenAddress)(*ret);
+        return *ret;
     }
 
     /// <summary>
@@ -3362,7 +3362,7 @@ internal partial class Module1
     {
         GC.KeepAlive(_this);
         GC.KeepAlive(_that);
-        return (Org.Snmp.Snmp_pp.SnmpTarget)(*ret);
+        return *ret;
     }
 
     internal static unsafe Snmp_pp.UTarget* NewUTarget(Snmp_pp.UTarget* t)
@@ -3402,7 +3402,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.SnmpSyntax ReturnSyntaxKeepAlive(object _this, Org.Snmp.Snmp_pp.SnmpSyntax* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.SnmpSyntax)(*ret);
+        return *ret;
     }
 
     internal static unsafe string OidToManagedString(Snmp_pp.Oid* ut)
@@ -3442,7 +3442,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.Pdu ReturnPduKeepAlive(object _this, Org.Snmp.Snmp_pp.Pdu* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Pdu)(*ret);
+        return *ret;
     }
 
     internal static unsafe Org.Snmp.Snmp_pp.Vb WrapVb(std.VbHolder* aptr)
@@ -3453,7 +3453,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.Vb ReturnVbKeepAlive(object _this, Org.Snmp.Snmp_pp.Vb* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.Vb)(*ret);
+        return *ret;
     }
 
     internal static unsafe long ReturnLongKeepAlive(object _this, long* ret)
@@ -3470,7 +3470,7 @@ internal partial class Module1
     internal static unsafe Org.Snmp.Snmp_pp.TimeTicks ReturnTimeTicksKeepAlive(object _this, Org.Snmp.Snmp_pp.TimeTicks* ret)
     {
         GC.KeepAlive(_this);
-        return (Org.Snmp.Snmp_pp.TimeTicks)(*ret);
+        return *ret;
     }
 
     internal static unsafe Snmp_pp.Pdu* NewPdu()
@@ -3948,13 +3948,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsProcessAttach()
     {
-        return (byte)(Module1.__native_dllmain_reason == 1U ? 1 : 0) != 0;
+        return Module1.__native_dllmain_reason == 1U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsProcessDetach()
     {
-        return (byte)(Module1.__native_dllmain_reason == 0U ? 1 : 0) != 0;
+        return Module1.__native_dllmain_reason == 0U;
     }
 
     /// <summary>
@@ -4009,7 +4009,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe int NoOpCallback(void* cookie)
     {
-        GC.KeepAlive((object)int.MaxValue);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -4022,7 +4022,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        return (byte)(Module1.HasPerProcess() && !Module1.processInitialized || Module1.HasNative() && !Module1.nativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized ? 1 : 0) != 0;
+        return Module1.HasPerProcess() && !Module1.processInitialized || Module1.HasNative() && !Module1.nativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
     }
 
     /// <summary>
@@ -4168,7 +4168,7 @@ internal partial class Module1
         }
         catch
         {
-            Module1.ThrowNestedModuleLoadException(innerException, (Exception)null);
+            Module1.ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
@@ -4232,8 +4232,8 @@ internal partial class Module1
         catch
         {
             if (flag)
-                Module1.Cleanup(c, (Exception)null);
-            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((HandleHolder*)c), (Exception)null);
+                Module1.Cleanup(c, null);
+            Module1.ThrowModuleLoadException(Module1.HandleHolderGet((HandleHolder*)c), null);
         }
     }
 
@@ -4245,7 +4245,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe HandleHolder* HandleHolderCtor(HandleHolder* c)
     {
-        IntPtr ptr = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr ptr = (IntPtr)GCHandle.Alloc(null);
         *(int*)c = (int)ptr.ToPointer();
         return c;
     }
@@ -4274,7 +4274,7 @@ internal partial class Module1
     {
         IntPtr ptr = new IntPtr(*(int*)c);
         GCHandle gcHandle = (GCHandle)ptr;
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return c;
     }
 
@@ -4302,7 +4302,7 @@ internal partial class Module1
             IntPtr ptr = new IntPtr(Module1.lockHandlePtr);
             return (ValueType)GCHandle.FromIntPtr(ptr);
         }
-        return (ValueType)null;
+        return null;
     }
 
     /// <summary>
@@ -4323,7 +4323,7 @@ internal partial class Module1
     internal static bool HasLock()
     {
         // A lock exists when the lock object is non-null.
-        return (byte)(Module1.GetLockObject() != null ? 1 : 0) != 0;
+        return Module1.GetLockObject() != null;
     }
 
     /// <summary>
@@ -4336,7 +4336,7 @@ internal partial class Module1
     {
         if (!Module1.HasLock())
         {
-            Module1.SetLockObject((object)new object());
+            Module1.SetLockObject(new object());
             Module1.lockRefCount = 0;
         }
         ++Module1.lockRefCount;
