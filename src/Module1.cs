@@ -2413,20 +2413,19 @@ internal partial class Module1
         if (p >= 0 && p < *(int*)c)
         {
             Snmp_pp.AddressList.cBlock* blockPtr = (Snmp_pp.AddressList.cBlock*)((nint)c + 4);
-            int num1 = p / 25;
-            int num2 = num1;
-            int num3 = p - num1 * 25;
-            if (0 < num2)
+            int blockIndex = p / 25;
+            int slot = p - blockIndex * 25;
+            if (0 < blockIndex)
             {
-                int num4 = num2;
+                int hops = blockIndex;
                 do
                 {
                     blockPtr = (Snmp_pp.AddressList.cBlock*)*(int*)((nint)blockPtr + 104);
-                    --num4;
+                    --hops;
                 }
-                while ((uint)num4 > 0U);
+                while ((uint)hops > 0U);
             }
-            *(int*)t = *(int*)(num3 * 4 + (nint)blockPtr);
+            *(int*)t = *(int*)(slot * 4 + (nint)blockPtr);
             return 0;
         }
         else
@@ -2461,20 +2460,19 @@ internal partial class Module1
         if (p >= 0 && p < *(int*)c)
         {
             Snmp_pp.TargetList.cBlock* blockPtr = (Snmp_pp.TargetList.cBlock*)((nint)c + 4);
-            int num1 = p / 25;
-            int num2 = num1;
-            int num3 = p - num1 * 25;
-            if (0 < num2)
+            int blockIndex = p / 25;
+            int slot = p - blockIndex * 25;
+            if (0 < blockIndex)
             {
-                int num4 = num2;
+                int hops = blockIndex;
                 do
                 {
                     blockPtr = (Snmp_pp.TargetList.cBlock*)*(int*)((nint)blockPtr + 104);
-                    --num4;
+                    --hops;
                 }
-                while ((uint)num4 > 0U);
+                while ((uint)hops > 0U);
             }
-            *(int*)t = *(int*)(num3 * 4 + (nint)blockPtr);
+            *(int*)t = *(int*)(slot * 4 + (nint)blockPtr);
             return 0;
         }
         else
@@ -3683,20 +3681,19 @@ internal partial class Module1
         if (p >= 0 && p < *(int*)c)
         {
             Snmp_pp.UdpAddressList.cBlock* blockPtr = (Snmp_pp.UdpAddressList.cBlock*)((nint)c + 4);
-            int num1 = p / 25;
-            int num2 = num1;
-            int num3 = p - num1 * 25;
-            if (0 < num2)
+            int blockIndex = p / 25;
+            int slot = p - blockIndex * 25;
+            if (0 < blockIndex)
             {
-                int num4 = num2;
+                int hops = blockIndex;
                 do
                 {
                     blockPtr = (Snmp_pp.UdpAddressList.cBlock*)*(int*)((nint)blockPtr + 104);
-                    --num4;
+                    --hops;
                 }
-                while ((uint)num4 > 0U);
+                while ((uint)hops > 0U);
             }
-            Module1.UdpAddressAssign(t, (Snmp_pp.UdpAddress*)*(int*)(num3 * 4 + (nint)blockPtr));
+            Module1.UdpAddressAssign(t, (Snmp_pp.UdpAddress*)*(int*)(slot * 4 + (nint)blockPtr));
             return 0;
         }
         else
